@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly:AssemblyTitle("ZENDETIA-DH300")]
+[assembly:AssemblyProduct("ZENDETIA-DH300")]
+[assembly:AssemblyVersion("1.0.90.0")]

@@ -1,0 +1,13 @@
+namespace JALBETIX.DP104.BaseClass.Datas
+{
+	/// <summary>
+	/// Zero is Digital, so an unset value reads as Digital.
+	/// </summary>
+	public enum SignalTypes
+	{
+		Digital = 0,
+		Analog = 1,
+		DigitalCompAnalog = 2,
+		AnalogCompDigital = 3
+	}
+}
