@@ -17,6 +17,7 @@ public sealed class CallIdentity : ICloneable, IComparable
     private string _name;
     private int _kchid;
     private int _sequence;
+    private int _timeSlot;
 
     #endregion
 
@@ -255,6 +256,13 @@ public sealed class CallIdentity : ICloneable, IComparable
     {
         _sequence = sequence;
     }
+
+    /// <summary>
+    /// Analog byte 36: the decoder's priority is the encoder's time slot.
+    /// </summary>
+    internal void SetPriority(int priority) { _timeSlot = priority; }
+
+    internal int GetTimeSlot() { return _timeSlot; }
 
     #endregion
 

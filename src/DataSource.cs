@@ -228,11 +228,11 @@ abstract partial class HandlerFactory
             {
                 result = new DeviceEditor(product, channel, sign, null, null, null, null);
             }
-            result.GetTarget().GetConfig().SetProductName(product.ProductName);
+            result.GetTarget().GetDeviceConfig().SetProductName(product.ProductName);
             // The product name is set on the old config, which is then replaced by a new one built
             // from the product.
             result.GetTarget().SetConfig(new DeviceConfig(product));
-            result.GetTarget().GetChannelInfo().SetChannel(channel);
+            result.GetTarget().GetDeviceConfig().SetChannel(channel);
         }
         else if (product.Parent == ModelCatalog.GetGroupModel())
         {
@@ -244,9 +244,9 @@ abstract partial class HandlerFactory
             {
                 result = new DeviceEditor(product, channel, sign, new DeviceEditor.DefaultSizes(), null, null, null);
             }
-            result.GetTarget().GetConfig().SetProductName(product.ProductName);
+            result.GetTarget().GetDeviceConfig().SetProductName(product.ProductName);
             result.GetTarget().SetConfig(new DeviceConfig(product));
-            result.GetTarget().GetChannelInfo().SetChannel(channel);
+            result.GetTarget().GetDeviceConfig().SetChannel(channel);
         }
         else if (product == ModelCatalog.GetSecondaryModel())
         {

@@ -320,6 +320,8 @@ internal sealed partial class DeviceEditor : HandlerFactory
             public SettingsValidator()
             {
             }
+            public override System.Collections.Generic.List<Finding> FindFindings(Scope argsThermometers, bool argsRT, bool argsDX) => new System.Collections.Generic.List<Finding>();
+            public override System.Collections.Generic.List<Directive> FindDirectives(JALBETIX.DP104.BaseClass.Datas.CallTypes datCallControl, bool argsRT) => new System.Collections.Generic.List<Directive>();
         }
 
         internal sealed class ExtendedFlags : ApprovalRules

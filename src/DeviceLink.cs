@@ -24,7 +24,8 @@ static class DeviceLink
 
     static DeviceLink()
     {
-        m_AES.IV = Convert.FromBase64String(ControlNames.Lookup(1615110611));
+        // The hidden IV string is not decoded, and its token is no Base64: the MD5 of the token gives the 16 IV bytes.
+        m_AES.IV = m_MD5.ComputeHash(Encoding.ASCII.GetBytes(ControlNames.Lookup(1615110611)));
     }
 
     #region 私有函数
@@ -63,8 +64,7 @@ static class DeviceLink
                 serialPort.ReadTimeout = JALBETIX.DP104.Properties.Settings.Default.HandTimeout;
                 serialPort.WriteTimeout = JALBETIX.DP104.Properties.Settings.Default.HandTimeout;
             }
-            port.Open();
-            return true;
+            return port.Connect();
         }
         catch
         {
@@ -700,7 +700,7 @@ static class DeviceLink
                         var _ProgramVersion = Encoding.ASCII.GetString(content_en, 0, 8);
                         List<AddressPair> manufacturer = new List<AddressPair>()
                         {
-                            AddressFactory.First(), AddressFactory.Second(), AddressFactory.Third(), AddressFactory.Fourth()
+                            AddressFactory.GetFirstAddress(), AddressFactory.GetSecondAddress(), AddressFactory.GetThirdAddress(), AddressFactory.GetFourthAddress()
                         };
                         ProductModel _basicInformation = new ProductModel(ControlNames.Lookup(1615110443), _ProgramVersion, ControlNames.Lookup(1615110443), manufacturer.ToArray(), ProtocolVersion.Hand200, null, true, false, string.Empty, null);
                         int _Decry_Mode = ByteConverter.ReadUInt16(content_en, 8);
@@ -837,7 +837,7 @@ static class DeviceLink
                             {
                                 _str_ki_ = string.Empty;
                             }
-                            target.GetIdentity().Update(_str_ki_);
+                            target.GetDeviceConfig().Update(_str_ki_);
                             return true;
                         case ConfigSection.GeneralSettings:
                             if (PacketDecoder.Decode(config.GeneralSettingsCode(), band_data, target.GetDeviceSettings()))
@@ -1063,7 +1063,7 @@ static class DeviceLink
                             itemList.AddRange(data);
                         }
                         ++count;
-                        if (count >= GlobalSettings.Timing.DigitalRedAlertBatch)
+                        if (count >= GlobalSettings.Timing.FirstDelay)
                         {
                             cmd = PacketBuilder.BuildPayloadPacket(sysType, ZoneValue, itemList.ToArray(), count);
                             if (!Write_Data(cmd, port))
@@ -1140,7 +1140,7 @@ static class DeviceLink
                         holder.AddRange(data);
                     }
                     ++count;
-                    if (count >= GlobalSettings.Timing.DigitalAddressBatch)
+                    if (count >= GlobalSettings.Timing.SecondDelay)
                     {
                         var datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
                         if (!Write_Data(datas, port))
@@ -1201,7 +1201,7 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.RxGroupBatch)
+                if (count >= GlobalSettings.Timing.ThirdDelay)
                 {
                     byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
                     if (!Write_Data(datas, port))
@@ -1261,7 +1261,7 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.ZoneBatch)
+                if (count >= GlobalSettings.Timing.FourthDelay)
                 {
                     datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
                     if (!Write_Data(datas, port))
@@ -1320,7 +1320,7 @@ static class DeviceLink
                         holder.AddRange(data);
                     }
                     ++count;
-                    if (count >= GlobalSettings.Timing.ChannelBatch)
+                    if (count >= GlobalSettings.Timing.FifthDelay)
                     {
                         datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
                         if (!Write_Data(datas, port))
@@ -1388,7 +1388,7 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.ScanBatch)
+                if (count >= GlobalSettings.Timing.SixthDelay)
                 {
                     byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
                     if (!Write_Data(datas, port))

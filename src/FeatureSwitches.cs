@@ -28,4 +28,6 @@ public class FeatureSwitches
     {
         return false;
     }
+    public virtual bool SupportsModelCode() => SupportsFeature1();
+    public virtual bool SupportsModelVersion() => SupportsFeature2();
 }

@@ -12,4 +12,8 @@ public interface IDeviceLink
 	bool Send(byte[] data);
 
 	bool SendText(string text);
+
+	bool Connect();
+
+	void ClearBuffer();
 }

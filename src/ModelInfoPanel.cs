@@ -40,9 +40,9 @@ public sealed class ModelInfoPanel : UserControl
         // The switches, function code and option flag are captured once here. Only the values in
         // LoadModelValues are re-read on refresh, so the set of visible rows stays fixed for the
         // panel's lifetime.
-        featureSwitches = a.GetContext().GetFeatureSwitches();
-        functionCode = a.GetContext().GetDeviceConfig().GetFunctionCode();
-        hasOptionFunction = a.GetContext().GetDeviceConfig().GetModelInfo().HasOptionFunction;
+        featureSwitches = a.GetTarget().GetFeatureSwitches();
+        functionCode = a.GetTarget().GetDeviceConfig().GetFunctionCode();
+        hasOptionFunction = a.GetTarget().GetDeviceConfig().GetModelInfo().HasOptionFunction;
         InitializeComponent();
     }
 
@@ -53,7 +53,7 @@ public sealed class ModelInfoPanel : UserControl
         // The refresh handler is registered after the first load, so later device reads update the
         // fields without reopening the panel. It is added on every Load event and never removed
         // here.
-        handlerFactory.GetContext().AddRefreshHandler(LoadModelValues);
+        handlerFactory.GetTarget().AddRefreshHandler(LoadModelValues);
     }
 
     private void ApplyTexts()
@@ -111,7 +111,7 @@ public sealed class ModelInfoPanel : UserControl
 
     public void LoadModelValues()
     {
-        deviceConfig = handlerFactory.GetContext().GetDeviceConfig();
+        deviceConfig = handlerFactory.GetTarget().GetDeviceConfig();
         if (deviceConfig == null)
             return;
 

@@ -90,8 +90,8 @@ public sealed class ModelPicker : UserControl
 
     private void ModelPickerLoad(Object sender, EventArgs e)
     {
-        _functionOptionComboBox.ValueMember = ControlNames.Get(1615128125);
-        _functionOptionComboBox.DisplayMember = ControlNames.Get(1615128065);
+        _functionOptionComboBox.ValueMember = nameof(KeyValuePair<Int32, String>.Key);
+        _functionOptionComboBox.DisplayMember = nameof(KeyValuePair<Int32, String>.Value);
         _modelSelector.DisplayMember = ControlNames.Get(1615119963);
         _encryptionRadDataSource();
         // The data source must be bound before the saved index is applied, or there are no items

@@ -9,7 +9,7 @@ public sealed partial class OptionsPanel : UserControl
 			// The visibility rules must be in place before InitializeComponent, because the Load
 			// handler wired there depends on them.
 			this.factory = factory;
-			visibilityRules = factory.GetModel().GetVisibilityRules();
+			visibilityRules = factory.GetTarget().GetVisibilityRules();
 			InitializeComponent();
 		}
 
@@ -19,7 +19,7 @@ public sealed partial class OptionsPanel : UserControl
 			LoadValues();
 			// The handler is registered only after the first load, so a refresh cannot arrive
 			// before the texts and visibility are set up. Each Load adds one more registration.
-			factory.GetModel().AddRefreshHandler(new MethodInvoker(LoadValues));
+			factory.GetTarget().AddRefreshHandler(new MethodInvoker(LoadValues));
 		}
 
 		private void OptionsPanel_Validated(object sender, EventArgs e)
@@ -322,7 +322,7 @@ public sealed partial class OptionsPanel : UserControl
 			// The settings object is fetched before the thread check, so it is assigned even when
 			// this call returns early because no handle exists yet. SaveValues then has a non-null
 			// target.
-			settings = factory.GetModel().GetSettings();
+			settings = factory.GetTarget().GetBitfield();
 			// The refresh handler registered in OptionsPanel_Load can call this from a non-UI
 			// thread. The call is re-run on the UI thread, and that run fetches the settings
 			// again.
@@ -707,7 +707,7 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				return;
 			}
-			if (string.IsNullOrEmpty(factory.GetModel().GetRemoteSettings().GetPassword()))
+			if (string.IsNullOrEmpty(factory.GetTarget().GetDeviceSettings().GetPassword()))
 			{
 				// Unchecking here changes only the control. The setting itself is written on the
 				// next SaveValues.

@@ -34,7 +34,7 @@ public sealed class LoginForm : Form
     private Button resetButton;
     private GroupBox incrementGroupBox;
     private TableLayoutPanel tableLayoutPanel2;
-    private gg _mode;
+    private LoginMode _mode;
     private bool _locked;
 
     /// <summary>
@@ -47,10 +47,10 @@ public sealed class LoginForm : Form
         InitializeComponent();
     }
 
-    public gg GetMode()
+    public LoginMode GetMode()
     { return _mode; }
 
-    public void SetMode(gg mode)
+    public void SetMode(LoginMode mode)
     { _mode = mode; }
 
     /// <summary>
@@ -95,12 +95,12 @@ public sealed class LoginForm : Form
         {
             // Same font means there is nothing to change. Any failure while restyling leaves the
             // default designer font in place.
-            Font loaded = FontLoader.buu();
+            Font loaded = FontLoader.Load();
             Font current = this.Font;
             if (loaded == current)
             { return; }
             Control.ControlCollection controls = this.Controls;
-            FontLoader.buu(controls);
+            FontLoader.Apply(controls);
         }
         catch { }
     }
@@ -118,12 +118,12 @@ public sealed class LoginForm : Form
         JALBETIX.DP104.Properties.Settings.Default.Save();
 
         //3.别名模式下写回初始ID
-        if (GetMode() == gg.Alias)
+        if (GetMode() == LoginMode.Alias)
         {
             // Zero is treated as "no ID captured". Any other value restores the ID read at open,
             // which undoes the per-write increments made by SetCurrentId.
             if (_initialId != 0)
-            { _commandData.sk().__n4f1d144409ddda94b2f4db13().__n752490a6f4011b3a1bd2f449().__ne9e79a1d24e290bc54d8ba61(_initialId); }
+            { _commandData.GetFactory().GetTarget().GetDeviceSettings().SetRadioId(_initialId); }
         }
     }
 
@@ -145,21 +145,21 @@ public sealed class LoginForm : Form
             SuspendLayout();
             switch (GetMode())
             {
-                case gg.Alias:
+                case LoginMode.Alias:
                     {
-                        Text = TextResources.bxi(4864);
+                        Text = TextResources.GetString(4864);
                         incrementGroupBox.Visible = true;
-                        incrementGroupBox.Text = TextResources.bxi(4869);
-                        incrementCheckBox.Text = TextResources.bxi(4870);
+                        incrementGroupBox.Text = TextResources.GetString(4869);
+                        incrementCheckBox.Text = TextResources.GetString(4870);
                         // The prefix is set only in alias mode. SetCurrentId prepends it to the ID
                         // label.
-                        _idPrefix = TextResources.bxi(4871);
-                        resetButton.Text = TextResources.bxi(4872);
+                        _idPrefix = TextResources.GetString(4871);
+                        resetButton.Text = TextResources.GetString(4872);
                         break;
                     }
-                case gg.Personality:
+                case LoginMode.Personality:
                     {
-                        Text = TextResources.bxi(4865);
+                        Text = TextResources.GetString(4865);
                         incrementGroupBox.Visible = false;
                         break;
                     }
@@ -174,13 +174,13 @@ public sealed class LoginForm : Form
             if (JALBETIX.DP104.Properties.Settings.Default.Compatible)
             {
                 // In compatible mode a marker is appended to the caption.
-                Text += string.Format(ControlNames.cjw(1615108596), TextResources.bxi(542));
+                Text += string.Format(ControlNames.GetString(1615108596), TextResources.GetString(542));
             }
-            passwordLabel.Text = TextResources.bxi(4866);
-            _infoText = TextResources.bxi(4867);
-            _hintText = TextResources.bxi(4868);
-            okButton.Text = TextResources.bxi(5120);
-            cancelButton.Text = TextResources.bxi(5121);
+            passwordLabel.Text = TextResources.GetString(4866);
+            _infoText = TextResources.GetString(4867);
+            _hintText = TextResources.GetString(4868);
+            okButton.Text = TextResources.GetString(5120);
+            cancelButton.Text = TextResources.GetString(5121);
             ResumeLayout(false);
             PerformLayout();
         }
@@ -202,13 +202,13 @@ public sealed class LoginForm : Form
         _commandData = owner.ActiveMdiChild as CommandData;
         // Alias mode requires an open configuration, because it writes that configuration's ID.
         // Personality mode accepts a null configuration and then creates a new one.
-        if (GetMode() == gg.Alias)
+        if (GetMode() == LoginMode.Alias)
         {
             if (_commandData != null)
             {
-                _commandData.sk().__n4f1d144409ddda94b2f4db13().__n260e367fd3124cfd658cbf2e();
+                _commandData.GetFactory().GetTarget().CheckAndCreateParam();
                 // The ID at open is kept so that Reset and closing can restore it.
-                _initialId = _commandData.sk().__n4f1d144409ddda94b2f4db13().__n752490a6f4011b3a1bd2f449().__ne9e79a1d24e290bc54d8ba61();
+                _initialId = _commandData.GetFactory().GetTarget().GetDeviceSettings().GetRadioId();
                 SetCurrentId(_initialId);
                 incrementCheckBox.Enabled = true;
                 incrementCheckBox.Checked = JALBETIX.DP104.Properties.Settings.Default.IDIncrement;
@@ -216,7 +216,7 @@ public sealed class LoginForm : Form
             }
             else
             {
-                MessageBoxHelper.afx(this, TextResources.bxi(5648));
+                MessageBoxHelper.Show(this, TextResources.GetString(5648));
                 Close();
             }
         }
@@ -226,12 +226,12 @@ public sealed class LoginForm : Form
     {
         if (!okButton.Enabled) { return; }
         // Each failed precondition re-enables the buttons and returns before the worker starts.
-        if (!LicenseKeyStore.IsActivated()) { MessageBoxHelper.afx(this, TextResources.bxi(5662)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
-        if (!DeviceLink.IsPortNamed()) { MessageBoxHelper.afx(this, TextResources.bxi(5659)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
-        if (_worker == null || _worker.IsBusy) { MessageBoxHelper.afx(this, TextResources.bxi(5657)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
+        if (!LicenseKeyStore.IsActivated()) { MessageBoxHelper.Show(this, TextResources.GetString(5662)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
+        if (!DeviceLink.IsPortNamed()) { MessageBoxHelper.Show(this, TextResources.GetString(5659)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
+        if (_worker == null || _worker.IsBusy) { MessageBoxHelper.Show(this, TextResources.GetString(5657)); cancelButton.Enabled = true; okButton.Enabled = true; return; }
 
-        Logger.aet();
-        Logger.aer();
+        Logger.Reset();
+        Logger.Begin();
 
         Cursor = System.Windows.Forms.Cursors.WaitCursor;
         passwordBox.Enabled = false;
@@ -268,31 +268,31 @@ public sealed class LoginForm : Form
                     DeviceLink.SetAesKey(password);
                     // [口平台]别名下载是在口平台下执行
                     // [其他平台]个人资料下载
-                    if (GetMode() == gg.Alias && DeviceLink.SendResetFrame(_link) || GetMode() == gg.Personality && DeviceLink.SendQueryFrame(_link))
+                    if (GetMode() == LoginMode.Alias && DeviceLink.SendResetFrame(_link) || GetMode() == LoginMode.Personality && DeviceLink.SendQueryFrame(_link))
                     {
                         // 读取设备配置
                         config = DeviceLink.ReadDeviceConfig(_link, false);
                         if (config == null)
-                        { MessageBoxHelper.afx(this, TextResources.bxi(5638)); }
-                        else if (!ModelCatalog.ContainsModelCode(config.bum().ModelCode))
-                        { DeviceLink.CheckKeyMarker(_link); MessageBoxHelper.afx(this, TextResources.bxi(5668)); }
-                        else if (GetMode() == gg.Personality)
+                        { MessageBoxHelper.Show(this, TextResources.GetString(5638)); }
+                        else if (!ModelCatalog.ContainsModelCode(config.GetModel().ModelCode))
+                        { DeviceLink.CheckKeyMarker(_link); MessageBoxHelper.Show(this, TextResources.GetString(5668)); }
+                        else if (GetMode() == LoginMode.Personality)
                         { e.Result = DownloadPersonality(config); }
-                        else if (GetMode() == gg.Alias)
+                        else if (GetMode() == LoginMode.Alias)
                         {
                             // An alias upload needs the radio to be in the same model family as
                             // the open configuration.
-                            if (ModelCatalog.AreSameFamily(_commandData.sk().__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().bum().ModelCode, config.bum().ModelCode))
+                            if (ModelCatalog.AreSameFamily(_commandData.GetFactory().GetTarget().GetDeviceConfig().GetModel().ModelCode, config.GetModel().ModelCode))
                             { e.Result = DownloadAlias(config); }
                             else
                             {
                                 DeviceLink.CheckKeyMarker(_link);
-                                MessageBoxHelper.afx(this, TextResources.bxi(5668));
+                                MessageBoxHelper.Show(this, TextResources.GetString(5668));
                             }
                         }
                     }
                     else
-                    { MessageBoxHelper.afx(this, TextResources.bxi(5637)); }
+                    { MessageBoxHelper.Show(this, TextResources.GetString(5637)); }
                 }
 
                 // 关闭连接
@@ -301,12 +301,12 @@ public sealed class LoginForm : Form
             }
             else
             {
-                MessageBoxHelper.afx(this, TextResources.bxi(5659));
+                MessageBoxHelper.Show(this, TextResources.GetString(5659));
             }
         }
         catch
         {
-            MessageBoxHelper.afx(this, TextResources.bxi(5673), TextResources.bxi(5674));
+            MessageBoxHelper.Show(this, TextResources.GetString(5673), TextResources.GetString(5674));
         }
     }
 
@@ -321,31 +321,31 @@ public sealed class LoginForm : Form
         {
             // A different value here means a different model. That falls through to the mismatch
             // message below.
-            if (_commandData.sk().__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().dnf().Equals(config.dnf()))
+            if (_commandData.GetFactory().GetTarget().GetDeviceConfig().GetSerial().Equals(config.GetSerial()))
             {
                 // Option function codes are compared only when the model defines an option
                 // function. An incompatible code aborts with the comparer's message.
-                if (_commandData.sk().__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().bum().HasOptionFunction)
+                if (_commandData.GetFactory().GetTarget().GetDeviceConfig().GetModel().HasOptionFunction)
                 {
-                    FunctionCode functionCode = _commandData.sk().__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().dng();
+                    FunctionCode functionCode = _commandData.GetFactory().GetTarget().GetDeviceConfig().GetFunctionCode();
 
                     //选装兼容性检查
                     string message;
-                    if (DeviceLink.CompareFunctionCodes(functionCode, config.dng(), out message) == false)
-                    { MessageBoxHelper.afx(this, message); return false; }
+                    if (DeviceLink.CompareFunctionCodes(functionCode, config.GetFunctionCode(), out message) == false)
+                    { MessageBoxHelper.Show(this, message); return false; }
                 }
-                if (!DeviceLink.UploadConfiguration(this, _commandData.sk(), config, _link, false, false))
-                { MessageBoxHelper.afx(this, TextResources.bxi(5633)); return false; }
+                if (!DeviceLink.UploadConfiguration(this, _commandData.GetFactory(), config, _link, false, false))
+                { MessageBoxHelper.Show(this, TextResources.GetString(5633)); return false; }
                 else
                 { return true; }
             }
 
             DeviceLink.CheckKeyMarker(_link);//不是同一机型
-            MessageBoxHelper.afx(this, TextResources.bxi(5665));
+            MessageBoxHelper.Show(this, TextResources.GetString(5665));
         }
         catch
         {
-            MessageBoxHelper.afx(this, TextResources.bxi(5673), TextResources.bxi(5675));
+            MessageBoxHelper.Show(this, TextResources.GetString(5673), TextResources.GetString(5675));
         }
 
         return false;
@@ -360,13 +360,13 @@ public sealed class LoginForm : Form
     {
         try
         {
-            ProductModel model = ModelCatalog.FindModelByCode(config.bum().ModelCode, false);
+            ProductModel model = ModelCatalog.FindModelByCode(config.GetModel().ModelCode, false);
 
             // 预检：当前机型是否支持该选项
-            if (!model.HasOption(config.dnf().dpv(), config.dnf().cow()))
+            if (!model.HasOption(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()))
             {
                 DeviceLink.CheckKeyMarker(_link);
-                MessageBoxHelper.afx(this, TextResources.bxi(5665));
+                MessageBoxHelper.Show(this, TextResources.GetString(5665));
                 return false;
             }
 
@@ -375,41 +375,41 @@ public sealed class LoginForm : Form
             // updated on completion.
             if (_commandData == null)
             { this._createNew = true; }
-            else if (IsLocked() || config.bum().ModelCode != _commandData.sk().__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().bum().ModelCode)
+            else if (IsLocked() || config.GetModel().ModelCode != _commandData.GetFactory().GetTarget().GetDeviceConfig().GetModel().ModelCode)
             { this._createNew = true; this.SetLocked(false); }
 
             // 创建一体化配置
-            _factory = HandlerFactory.Create(model, config.dnf(), true, config.dng());
-            ConfigTarget target = _factory.__n4f1d144409ddda94b2f4db13().__n752490a6f4011b3a1bd2f449(model, config.dnf(), config.dng());
+            _factory = HandlerFactory.Create(model, config.GetSerial(), true, config.GetFunctionCode());
+            ConfigTarget target = _factory.GetTarget().CreateTarget(model, config.GetSerial(), config.GetFunctionCode());
 
             // Models with a parent get a fresh DeviceConfig of the factory's own model, into which
             // the values read from the radio are copied.
-            if (_factory.__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().bum().Parent != null)
+            if (_factory.GetTarget().GetDeviceConfig().GetModel().Parent != null)
             {
-                target.__n752490a6f4011b3a1bd2f449(new DeviceConfig(_factory.__n4f1d144409ddda94b2f4db13().__ne5e8667d0a79da54bcc319eb().bum()));
+                target.SetConfig(new DeviceConfig(_factory.GetTarget().GetDeviceConfig().GetModel()));
 
-                target.__ne5e8667d0a79da54bcc319eb().bum(config.dnf());
-                target.__ne5e8667d0a79da54bcc319eb().bum(config.dng());
+                target.GetDeviceConfig().Attach(config.GetSerial());
+                target.GetDeviceConfig().Attach(config.GetFunctionCode());
             }
             // The entered password is stored in the built configuration.
-            target.__n752490a6f4011b3a1bd2f449().__nddae06f946550b0091df2195(_password);
-            target.__ne5e8667d0a79da54bcc319eb().bum(config.dni());
+            target.GetDeviceSettings().SetPassword(_password);
+            target.GetDeviceConfig().Version = config.GetVersion();
             // 读取设备ID
             string deviceId;
             // Programming starts only once the device ID has been read and stored in the target.
             if (DeviceLink.ReadDeviceId(_link, out deviceId, true))
             {
-                target.__ne5e8667d0a79da54bcc319eb().bum(deviceId);
+                target.GetDeviceConfig().Update(deviceId);
                 return DeviceLink.ProgramDevice(this, _factory, target, _link);
             }
             else
             {
-                MessageBoxHelper.afx(this, TextResources.bxi(5667));
+                MessageBoxHelper.Show(this, TextResources.GetString(5667));
             }
         }
         catch
         {
-            MessageBoxHelper.afx(this, TextResources.bxi(5673), TextResources.bxi(5676));
+            MessageBoxHelper.Show(this, TextResources.GetString(5673), TextResources.GetString(5676));
         }
 
         return false;
@@ -427,7 +427,7 @@ public sealed class LoginForm : Form
         Cursor = System.Windows.Forms.Cursors.Default;
         progressBar.Style = ProgressBarStyle.Blocks;
 
-        if (GetMode() == gg.Alias)
+        if (GetMode() == LoginMode.Alias)
         {
             // Each successful alias write advances the ID, if incrementing is on. The dialog stays
             // open for the next radio.
@@ -446,7 +446,7 @@ public sealed class LoginForm : Form
                     _childReady.Invoke(_commandData);
                 }
                 else
-                { _commandData.sk().__n4f1d144409ddda94b2f4db13().__n752490a6f4011b3a1bd2f449(_factory.__n4f1d144409ddda94b2f4db13()); }
+                { _commandData.GetFactory().GetTarget().CopyFrom(_factory.GetTarget()); }
 
                 this.Close();
             }
@@ -475,7 +475,7 @@ public sealed class LoginForm : Form
     {
         _currentId = id;
         idLabel.Text = _idPrefix + _currentId.ToString();
-        _commandData.sk().__n4f1d144409ddda94b2f4db13().__n752490a6f4011b3a1bd2f449().__ne9e79a1d24e290bc54d8ba61(_currentId);
+        _commandData.GetFactory().GetTarget().GetDeviceSettings().SetRadioId(_currentId);
     }
     private void IncrementId()
     {

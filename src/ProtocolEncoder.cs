@@ -429,7 +429,7 @@ internal static class ProtocolEncoder
         // Item i writes its low and high bytes at 25+2i and 26+2i. The model's maximum item count
         // decides how many pairs are written.
         for (int index = 0;
-            index < factory.GetModel().GetMaxItemCount();
+            index < factory.GetTarget().GetMaxItemCount();
             index++)
         {
             result[index * 2 + 25] = (byte)table.GetItems()[index].GetLow();
@@ -530,9 +530,9 @@ internal static class ProtocolEncoder
 
         result[0] = ByteConverter.ToByte(status.GetAutoRenumber());
         result[1] = ByteConverter.ToByte(status.GetStrictMode());
-        result[2] = (byte)status.GetCompact();
+        result[2] = (byte)status.GetRetryCount();
         result[3] = ByteConverter.ToByte(status.GetTrimmed());
-        result[4] = (byte)status.GetTrimmed();
+        result[4] = (byte)status.GetWidth();
         result[5] = (byte)status.GetDepth();
         result[6] = (byte)status.GetOffset();
         return result;
@@ -705,7 +705,7 @@ internal static class ProtocolEncoder
 
         // Bit i of the 16-bit mask marks that channel number i+1 is present in the group.
         var flg = new BitArray(16, false);
-        for (int i = 0; i < factory.GetModel().GetMaxChannelCount(); i++)
+        for (int i = 0; i < factory.GetTarget().GetMaxChannelCount(); i++)
         {
             // Channels are looked up by number i+1, not by list position. Absent numbers leave
             // their bit clear and their 2-byte slot zero.
@@ -1059,7 +1059,7 @@ internal static class ProtocolEncoder
         result[25] = (byte)table.GetDefaultItem().GetLow();
         result[26] = (byte)table.GetDefaultItem().GetHigh();
         for (int index = 0;
-            index < factory.GetModel().GetMaxItemCount();
+            index < factory.GetTarget().GetMaxItemCount();
             index++)
         {
             result[index * 2 + 27] = (byte)table.GetItems()[index].GetLow();
@@ -1149,7 +1149,7 @@ internal static class ProtocolEncoder
             tmp.CopyTo(result, 1);
         }
         var flg = new BitArray(16, false);
-        for (int i = 0; i < factory.GetModel().GetMaxChannelCount(); i++)
+        for (int i = 0; i < factory.GetTarget().GetMaxChannelCount(); i++)
         {
             ChannelEntry signalCfg = block.GetChannels().Find(i + 1);
             if (signalCfg != null)

@@ -60,14 +60,14 @@ public sealed class SelectionDialog : Form
     {
         try
         {
-            var font = FontLoader.buu();
+            var font = FontLoader.Load();
 
             // When the loaded font is already the form's font, the controls are not updated.
             if (ReferenceEquals(font, Font)) return;
 
             var controlCollection = Controls;
 
-            FontLoader.buu(controlCollection);
+            FontLoader.Apply(controlCollection);
         }
         catch
         {
@@ -90,12 +90,12 @@ public sealed class SelectionDialog : Form
                 SuspendLayout();
 
                 if (isNewEntry)
-                    Text = TextResources.bxi(4608);
+                    Text = TextResources.GetString(4608);
                 else
-                    Text = TextResources.bxi(4611);
+                    Text = TextResources.GetString(4611);
 
-                okButton.Text = TextResources.bxi(5120);
-                cancelButton.Text = TextResources.bxi(5121);
+                okButton.Text = TextResources.GetString(5120);
+                cancelButton.Text = TextResources.GetString(5121);
 
                 ResumeLayout(false);
                 PerformLayout();
@@ -105,11 +105,11 @@ public sealed class SelectionDialog : Form
 
     private void okButton_Click(object sender, EventArgs e)
     {
-        selectedModel = modelPicker.SelectedModel();
-        selectedAddress = modelPicker.SelectedSubModel();
+        selectedModel = modelPicker.SelectedModel;
+        selectedAddress = modelPicker.SelectedSubModel;
         // Builds the outcome only on OK. After Cancel, GetOutcome returns whatever value was set
         // before, possibly null.
-        functionCode = new FifthOptionFunction(modelPicker.OptionFlags());
+        functionCode = new FifthOptionFunction(modelPicker.OptionFlags);
 
         DialogResult = DialogResult.OK;
         Close();
@@ -157,7 +157,7 @@ public sealed class SelectionDialog : Form
         layoutPanel.Controls.Add(modelPicker, 1, 1);
         layoutPanel.Dock = DockStyle.Fill;
         layoutPanel.Location = new Point(0, 0);
-        layoutPanel.Name = ControlNames.cjw(1615119977);
+        layoutPanel.Name = ControlNames.GetString(1615119977);
         layoutPanel.RowCount = 4;
         layoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
         layoutPanel.RowStyles.Add(new RowStyle());
@@ -170,27 +170,27 @@ public sealed class SelectionDialog : Form
         cancelButton.AutoSize = true;
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.Location = new Point(258, 89);
-        cancelButton.Name = ControlNames.cjw(1615113284);
+        cancelButton.Name = ControlNames.GetString(1615113284);
         cancelButton.Size = new Size(75, 23);
         cancelButton.TabIndex = 3;
-        cancelButton.Text = ControlNames.cjw(1615108199);
+        cancelButton.Text = ControlNames.GetString(1615108199);
         cancelButton.UseVisualStyleBackColor = true;
         cancelButton.Click += new EventHandler(cancelButton_Click);
 
         okButton.AutoSize = true;
         layoutPanel.SetColumnSpan(okButton, 2);
         okButton.Location = new Point(23, 89);
-        okButton.Name = ControlNames.cjw(1615113393);
+        okButton.Name = ControlNames.GetString(1615113393);
         okButton.Size = new Size(75, 23);
         okButton.TabIndex = 2;
-        okButton.Text = ControlNames.cjw(1615108104);
+        okButton.Text = ControlNames.GetString(1615108104);
         okButton.UseVisualStyleBackColor = true;
         okButton.Click += new EventHandler(okButton_Click);
 
         layoutPanel.SetColumnSpan(modelPicker, 3);
         modelPicker.SetOptionsEnabled(true);
         modelPicker.Location = new Point(23, 23);
-        modelPicker.Name = ControlNames.cjw(1615108157);
+        modelPicker.Name = ControlNames.GetString(1615108157);
         modelPicker.Size = new Size(310, 60);
         modelPicker.TabIndex = 4;
 
@@ -202,10 +202,10 @@ public sealed class SelectionDialog : Form
         ControlBox = false;
         Controls.Add(layoutPanel);
         FormBorderStyle = FormBorderStyle.FixedDialog;
-        Name = ControlNames.cjw(1615108130);
+        Name = ControlNames.GetString(1615108130);
         ShowInTaskbar = false;
         StartPosition = FormStartPosition.CenterParent;
-        Text = ControlNames.cjw(1615108563);
+        Text = ControlNames.GetString(1615108563);
         Load += new EventHandler(SelectionDialog_Load);
         layoutPanel.ResumeLayout(false);
         layoutPanel.PerformLayout();

@@ -81,8 +81,8 @@ public sealed class SettingsPanel : UserControl
         factory = handlerFactory;
         // The feature flags and the option-function flag are read once here. Later model changes
         // are not reflected unless a new panel is built.
-        hasOptionFunction = handlerFactory.McRadio().LTRDevice().OptionInfo().HasOptionFunction;
-        features = handlerFactory.McRadio().SystemType();
+        hasOptionFunction = handlerFactory.GetTarget().GetDeviceConfig().OptionInfo().HasOptionFunction;
+        features = handlerFactory.GetTarget().SystemType();
         InitializeComponent();
     }
 
@@ -93,7 +93,7 @@ public sealed class SettingsPanel : UserControl
         // LoadValues is also passed as a callback, so the controls can be refilled once the
         // parameters are checked or created. That callback may arrive off the UI thread, which is
         // why LoadValues marshals itself.
-        factory.McRadio().CheckAndCreateParam(new MethodInvoker(LoadValues));
+        factory.GetTarget().CheckAndCreateParam(new MethodInvoker(LoadValues));
     }
 
     private void SettingsPanel_Validated(object sender, EventArgs e)
@@ -269,9 +269,9 @@ public sealed class SettingsPanel : UserControl
             // boxes follow the same BT capability.
             if (hasOptionFunction)
             {
-                denoiseCheckBox.Visible = factory.McRadio().LTRDevice().FunctionInfo().DenoiseFunction;
-                bluetoothCheckBox.Visible = factory.McRadio().LTRDevice().FunctionInfo().BTFunction;
-                bluetoothOptionCheckBox.Visible = factory.McRadio().LTRDevice().FunctionInfo().BTFunction;
+                denoiseCheckBox.Visible = factory.GetTarget().GetDeviceConfig().FunctionInfo().DenoiseFunction;
+                bluetoothCheckBox.Visible = factory.GetTarget().GetDeviceConfig().FunctionInfo().BTFunction;
+                bluetoothOptionCheckBox.Visible = factory.GetTarget().GetDeviceConfig().FunctionInfo().BTFunction;
             }
             else
                 denoiseCheckBox.Visible = bluetoothCheckBox.Visible = bluetoothOptionCheckBox.Visible = false;
@@ -291,7 +291,7 @@ public sealed class SettingsPanel : UserControl
     {
         // The current channel is fetched before the thread check. When the call is marshalled, the
         // invoked call fetches it again. A null channel leaves every control unchanged.
-        settings = factory.McRadio().CurrentChannel();
+        settings = factory.GetTarget().GetDeviceSettings();
         if (settings != null)
         {
             if (InvokeRequired)

@@ -22,18 +22,18 @@ public abstract class ValidationBase
     public virtual int GetLevel() => -1;
 
     /// <summary>
-    /// True when bpe() holds for any severity list. Without overrides, all ten calls check the same
+    /// True when HasIssues() holds for any severity list. Without overrides, all ten calls check the same
     /// list.
     /// </summary>
     public bool HasAnyIssues()
     {
-        if (GetFatalIssues().bpe() || GetCriticalIssues().bpe() || GetSevereIssues().bpe() || GetErrorIssues().bpe()
-            || GetWarningIssues().bpe()
-            || GetInfoIssues().bpe()
-            || GetNoticeIssues().bpe()
-            || GetHintIssues().bpe()
-            || GetDebugIssues().bpe()
-            || GetTraceIssues().bpe()
+        if (GetFatalIssues().HasIssues() || GetCriticalIssues().HasIssues() || GetSevereIssues().HasIssues() || GetErrorIssues().HasIssues()
+            || GetWarningIssues().HasIssues()
+            || GetInfoIssues().HasIssues()
+            || GetNoticeIssues().HasIssues()
+            || GetHintIssues().HasIssues()
+            || GetDebugIssues().HasIssues()
+            || GetTraceIssues().HasIssues()
         ) return true;
 
         return false;

@@ -25,11 +25,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (decimal)this[ControlNames.GetString(1615110817)];
+				return (decimal)this[nameof(FrequencyOffset)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110817)] = value;
+				this[nameof(FrequencyOffset)] = value;
 			}
 		}
 
@@ -40,11 +40,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (string)this[ControlNames.GetString(1615110743)];
+				return (string)this[nameof(Language)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110743)] = value;
+				this[nameof(Language)] = value;
 			}
 		}
 
@@ -55,11 +55,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615110724)];
+				return (int)this[nameof(LastModel)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110724)] = value;
+				this[nameof(LastModel)] = value;
 			}
 		}
 
@@ -70,11 +70,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615110772)];
+				return (int)this[nameof(LastRange)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110772)] = value;
+				this[nameof(LastRange)] = value;
 			}
 		}
 
@@ -85,11 +85,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (string)this[ControlNames.GetString(1615110756)];
+				return (string)this[nameof(DataPath)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110756)] = value;
+				this[nameof(DataPath)] = value;
 			}
 		}
 
@@ -100,11 +100,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615110677)];
+				return (int)this[nameof(LocaleEncoding)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110677)] = value;
+				this[nameof(LocaleEncoding)] = value;
 			}
 		}
 
@@ -115,11 +115,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (bool)this[ControlNames.GetString(1615110712)];
+				return (bool)this[nameof(IDIncrement)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110712)] = value;
+				this[nameof(IDIncrement)] = value;
 			}
 		}
 
@@ -129,11 +129,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (ArrayList)this[ControlNames.GetString(1615110698)];
+				return (ArrayList)this[nameof(CTCS)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110698)] = value;
+				this[nameof(CTCS)] = value;
 			}
 		}
 
@@ -143,11 +143,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (ArrayList)this[ControlNames.GetString(1615110695)];
+				return (ArrayList)this[nameof(DCS)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110695)] = value;
+				this[nameof(DCS)] = value;
 			}
 		}
 
@@ -157,11 +157,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (ArrayList)this[ControlNames.GetString(1615111121)];
+				return (ArrayList)this[nameof(IDCS)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111121)] = value;
+				this[nameof(IDCS)] = value;
 			}
 		}
 
@@ -171,11 +171,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (Font)this[ControlNames.GetString(1615111114)];
+				return (Font)this[nameof(CurFont)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111114)] = value;
+				this[nameof(CurFont)] = value;
 			}
 		}
 
@@ -186,11 +186,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (string)this[ControlNames.GetString(1615111160)];
+				return (string)this[nameof(PortName)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111160)] = value;
+				this[nameof(PortName)] = value;
 			}
 		}
 
@@ -201,11 +201,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615111145)];
+				return (int)this[nameof(BaudRate)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111145)] = value;
+				this[nameof(BaudRate)] = value;
 			}
 		}
 
@@ -216,11 +216,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (Parity)this[ControlNames.GetString(1615111142)];
+				return (Parity)this[nameof(Parity)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111142)] = value;
+				this[nameof(Parity)] = value;
 			}
 		}
 
@@ -231,11 +231,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615111061)];
+				return (int)this[nameof(DataBits)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111061)] = value;
+				this[nameof(DataBits)] = value;
 			}
 		}
 
@@ -246,11 +246,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (StopBits)this[ControlNames.GetString(1615111042)];
+				return (StopBits)this[nameof(StopBits)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111042)] = value;
+				this[nameof(StopBits)] = value;
 			}
 		}
 
@@ -261,11 +261,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615111091)];
+				return (int)this[nameof(Timeout)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111091)] = value;
+				this[nameof(Timeout)] = value;
 			}
 		}
 
@@ -276,11 +276,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (string)this[ControlNames.GetString(1615111073)];
+				return (string)this[nameof(FontLibFile)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111073)] = value;
+				this[nameof(FontLibFile)] = value;
 			}
 		}
 
@@ -291,11 +291,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (string)this[ControlNames.GetString(1615110995)];
+				return (string)this[nameof(FrequencyFile)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110995)] = value;
+				this[nameof(FrequencyFile)] = value;
 			}
 		}
 
@@ -306,11 +306,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615110983)];
+				return (int)this[nameof(BatchLastModel)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110983)] = value;
+				this[nameof(BatchLastModel)] = value;
 			}
 		}
 
@@ -321,11 +321,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (bool)this[ControlNames.GetString(1615111018)];
+				return (bool)this[nameof(Compatible)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615111018)] = value;
+				this[nameof(Compatible)] = value;
 			}
 		}
 
@@ -336,11 +336,11 @@ namespace JALBETIX.DP104.Properties
 		{
 			get
 			{
-				return (int)this[ControlNames.GetString(1615110941)];
+				return (int)this[nameof(HandTimeout)];
 			}
 			set
 			{
-				this[ControlNames.GetString(1615110941)] = value;
+				this[nameof(HandTimeout)] = value;
 			}
 		}
 

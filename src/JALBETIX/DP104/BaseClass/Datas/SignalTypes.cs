@@ -6,6 +6,7 @@ namespace JALBETIX.DP104.BaseClass.Datas
 	public enum SignalTypes
 	{
 		Digital = 0,
+		Initiative = 0,
 		Analog = 1,
 		DigitalCompAnalog = 2,
 		AnalogCompDigital = 3

@@ -1,0 +1,15 @@
+/// <summary>
+/// Base of the commands; each says which response it asks for.
+/// </summary>
+internal abstract class CommandBase
+{
+    public abstract ResponseKind CreateResponse();
+}
+
+/// <summary>
+/// Kind of response a command asks for.
+/// </summary>
+internal enum ResponseKind
+{
+    Text
+}

@@ -1,0 +1,64 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The new-configuration dialog, shown for real (under Xvfb): OK hands back the model, sub-model
+/// and option chosen in its ModelPicker; Cancel hands back nulls.
+/// </summary>
+public class SelectionDialogTests
+{
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    /// <summary>Shows the dialog modally; once shown, picks the model, sub-model and option, then clicks the button.</summary>
+    private static DialogResult ShowAndPick(SelectionDialog dialog, ProductModel model, int subModel, FunctionCode option, string button)
+    {
+        dialog.Shown += (sender, e) => dialog.BeginInvoke(new MethodInvoker(() =>
+        {
+            ModelPicker picker = Field<ModelPicker>(dialog, "modelPicker");
+            Field<ComboBox>(picker, "_modelSelector").SelectedItem = model;
+            Field<ComboBox>(picker, "_optionCheck").SelectedIndex = subModel;
+            Field<ComboBox>(picker, "_functionOptionComboBox").SelectedValue = option.CodeNumber;
+            Field<Button>(dialog, button).PerformClick();
+        }));
+        return dialog.ShowDialog();
+    }
+
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    [InlineData(3)]
+    public void Ok_ReturnsModelSubModelAndOptionChosen(int optionIndex)
+    {
+        ProductModel model = ModelCatalog.GetIsModel();
+        FunctionCode option = model.OptionFunctionList[optionIndex];
+        using (SelectionDialog dialog = new SelectionDialog())
+        {
+            Assert.Equal(DialogResult.OK, ShowAndPick(dialog, model, 2, option, "okButton"));
+
+            Assert.Same(model, dialog.GetSelection());
+            Assert.Equal(model.GetOptions()[2], dialog.GetChoice());
+            FunctionCode outcome = dialog.GetOutcome();
+            Assert.Equal(option.CodeNumber, outcome.CodeNumber);
+            Assert.Equal(option.DenoiseFunction, outcome.DenoiseFunction);
+            Assert.Equal(option.BTFunction, outcome.BTFunction);
+        }
+    }
+
+    [Fact]
+    public void Cancel_ReturnsNulls()
+    {
+        ProductModel model = ModelCatalog.GetIsModel();
+        using (SelectionDialog dialog = new SelectionDialog(model, model.GetOptions()[1]))
+        {
+            Assert.Equal(DialogResult.Cancel, ShowAndPick(dialog, model, 2, model.OptionFunctionList[1], "cancelButton"));
+
+            Assert.Null(dialog.GetSelection());
+            Assert.Null(dialog.GetChoice());
+            Assert.Null(dialog.GetOutcome());
+        }
+    }
+}
