@@ -33,7 +33,7 @@ internal sealed partial class DeviceEditor
 
         internal override void LoadDefaults()
         {
-            nameRange.Add(CallIdentity.GetDefaultInstance());
+            nameRange.Add((CallIdentity)CallIdentity.GetDefaultInstance().Clone());
         }
     }
 }

@@ -40,7 +40,7 @@ internal sealed partial class DeviceEditor
     /// </summary>
     internal partial class FeatureSet
     {
-        private static FeatureSwitches featureSwitches = new FeatureSwitches();
+        private static FeatureSwitches featureSwitches = new HeaderSwitches();
 
         public override bool HasMdc() => derivedGrants.Grant01();
 
@@ -60,6 +60,18 @@ internal sealed partial class DeviceEditor
 
         public override FeatureSwitches GetFeatureSwitches() => featureSwitches;
     }
+}
+
+/// <summary>
+/// The rows a radio's header and identity fill: model code, model version and serial number.
+/// </summary>
+internal sealed class HeaderSwitches : FeatureSwitches
+{
+    public override bool SupportsFeature1() => true;
+
+    public override bool SupportsFeature2() => true;
+
+    public override bool SupportsScan() => true;
 }
 
 /// <summary>
