@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -13,18 +14,32 @@ public class SelectionDialogTests
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
-    /// <summary>Shows the dialog modally; once shown, picks the model, sub-model and option, then clicks the button.</summary>
+    /// <summary>
+    /// Shows the dialog modally; once shown, picks the model, sub-model and option, then clicks the
+    /// button. A failure while picking closes the dialog and fails the test instead of hanging it.
+    /// </summary>
     private static DialogResult ShowAndPick(SelectionDialog dialog, ProductModel model, int subModel, FunctionCode option, string button)
     {
+        Exception failure = null;
         dialog.Shown += (sender, e) => dialog.BeginInvoke(new MethodInvoker(() =>
         {
-            ModelPicker picker = Field<ModelPicker>(dialog, "modelPicker");
-            Field<ComboBox>(picker, "_modelSelector").SelectedItem = model;
-            Field<ComboBox>(picker, "_optionCheck").SelectedIndex = subModel;
-            Field<ComboBox>(picker, "_functionOptionComboBox").SelectedValue = option.CodeNumber;
-            Field<Button>(dialog, button).PerformClick();
+            try
+            {
+                ModelPicker picker = Field<ModelPicker>(dialog, "modelPicker");
+                Field<ComboBox>(picker, "_modelSelector").SelectedItem = model;
+                Field<ComboBox>(picker, "_optionCheck").SelectedIndex = subModel;
+                Field<ComboBox>(picker, "_functionOptionComboBox").SelectedValue = option.CodeNumber;
+                Field<Button>(dialog, button).PerformClick();
+            }
+            catch (Exception ex)
+            {
+                failure = ex;
+                dialog.Close();
+            }
         }));
-        return dialog.ShowDialog();
+        DialogResult result = dialog.ShowDialog();
+        Assert.Null(failure);
+        return result;
     }
 
     [Theory]
