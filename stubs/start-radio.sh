@@ -11,7 +11,7 @@ radio=$here/radio/bin/Radio.exe
 if [ ! -f "$shim" ] || [ "$here/ptyshim.c" -nt "$shim" ]; then
     gcc -shared -fPIC -O2 -o "$shim" "$here/ptyshim.c" -ldl
 fi
-if [ ! -f "$radio" ] || [ -n "$(find "$here/radio/Radio.cs" "$here/radio/Radio.csproj" "$here/ControlNames.cs" "$here/AESsvr.cs" "$here/../src/ProtocolCodes.cs" "$here/../src/ByteConverter.cs" "$here/../src/ConfigSection.cs" -newer "$radio")" ]; then
+if [ ! -f "$radio" ] || [ -n "$(find "$here/radio/Radio.cs" "$here/radio/Radio.csproj" "$here/ControlNames.cs" "$here/AESsvr.cs" "$here/../src/ProtocolCodes.cs" "$here/../src/ByteConverter.cs" "$here/../src/ConfigSection.cs" "$here/../src/PacketBuilder.cs" -newer "$radio")" ]; then
     dotnet build "$here/radio/Radio.csproj" -nologo -v q -clp:NoSummary >&2
 fi
 if [ "${1:-}" = --build ]; then

@@ -228,26 +228,16 @@ internal sealed class Radio
         }
     }
 
-    /// <summary>A section payload: [section][0][count 1, 2 bytes][content].</summary>
+    /// <summary>A section payload of one item, as the program builds its own.</summary>
     private static byte[] Payload(ConfigSection section, byte[] content)
     {
-        byte[] payload = new byte[content.Length + 4];
-        payload[0] = (byte)section;
-        ByteConverter.GetBytes(1, 2).CopyTo(payload, 2);
-        content.CopyTo(payload, 4);
-        return payload;
+        return PacketBuilder.BuildPayloadPacket(section, 0, content, 1);
     }
 
-    /// <summary>Sends [head][type][length, 2 bytes][payload][0][tail], encrypted, as ParseConfigFrame reads it.</summary>
+    /// <summary>Sends the payload framed as ParseConfigFrame reads it, encrypted.</summary>
     private void SendFrame(byte[] payload)
     {
-        byte[] frame = new byte[payload.Length + 6];
-        frame[0] = ProtocolCodes.FrameHead();
-        frame[1] = ProtocolCodes.FrameType();
-        ByteConverter.GetHexByte((ushort)payload.Length).CopyTo(frame, 2);
-        payload.CopyTo(frame, 4);
-        frame[frame.Length - 1] = ProtocolCodes.FrameTail();
-        byte[] sent = aes.Encrypt(frame);
+        byte[] sent = aes.Encrypt(PacketBuilder.BuildFramedPacket(ProtocolCodes.FrameType(), payload));
         port.Write(sent, 0, sent.Length);
     }
 
