@@ -119,6 +119,8 @@ internal abstract class ConfigTarget
 
     public void AddRefreshHandler(MethodInvoker handler) { refreshHandlers.Add(handler); }
 
+    public void RemoveRefreshHandler(MethodInvoker handler) { refreshHandlers.Remove(handler); }
+
     /// <summary>
     /// Registers a panel's callback for when the parameters are checked or created.
     /// </summary>

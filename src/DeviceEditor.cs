@@ -155,8 +155,8 @@ internal sealed partial class DeviceEditor : HandlerFactory
                 GetRowSizes()[1].SetHeight(0);
 
                 SetFooterSize(new Dimensions());
-                GetHeaderSize().SetWidth(0);
-                GetHeaderSize().SetHeight(0);
+                GetFooterSize().SetWidth(0);
+                GetFooterSize().SetHeight(0);
 
                 SetColumnSizes(new Dimensions[columnCount]);
                 index = 0;

@@ -552,7 +552,7 @@ static class DeviceLink
     {
         byte[] cmd1 = { 0x02, 0x00 };
         cmd1 = PacketBuilder.BuildFramedPacket(ProtocolCodes.ReadCommand(), cmd1);
-        if (EnterPAP(port, cmd1, true) && Read(port, true, out byte[] response1))
+        if (EnterPAP(port, cmd1, true) && Read(port, true, out byte[] response1) && response1.Length >= 24)
         {
             byte[] data = new byte[16];
             Array.Copy(response1, 8, data, 0, 16);

@@ -134,7 +134,12 @@ public sealed class ExtendedSerialPort : SerialPort, IDeviceLink
         int i;
         int numReTry;
         
-        if (Settings.Default.Compatible || syn)
+        if (ReadTimeout == InfiniteTimeout)
+        {
+            // An infinite read timeout waits until the data has arrived.
+            numReTry = int.MaxValue;
+        }
+        else if (Settings.Default.Compatible || syn)
         {
             // Waits three times longer in compatible or sync mode; e.g. ReadTimeout 2000 with
             // WaitOneTime 10 allows 600 polls instead of 200.

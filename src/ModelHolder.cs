@@ -111,6 +111,7 @@ public class ModelHolder
 	protected void SetHeaderSize(Dimensions value) { headerSize = value; }
 	protected Dimensions GetHeaderSize() { return headerSize; }
 	protected void SetFooterSize(Dimensions value) { footerSize = value; }
+	protected Dimensions GetFooterSize() { return footerSize; }
 	protected void SetRowSizes(Dimensions[] value) { rowSizes = value; }
 	protected Dimensions[] GetRowSizes() { return rowSizes; }
 	protected void SetColumnSizes(Dimensions[] value) { columnSizes = value; }

@@ -51,8 +51,8 @@ public sealed class ModelInfoPanel : UserControl
         ApplyTexts();
         LoadModelValues();
         // The refresh handler is registered after the first load, so later device reads update the
-        // fields without reopening the panel. It is added on every Load event and never removed
-        // here.
+        // fields without reopening the panel. It is added on every Load event and removed on
+        // Dispose.
         handlerFactory.GetTarget().AddRefreshHandler(LoadModelValues);
     }
 
@@ -157,6 +157,8 @@ public sealed class ModelInfoPanel : UserControl
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+            handlerFactory.GetTarget().RemoveRefreshHandler(LoadModelValues);
         if (disposing && components != null)
             components.Dispose();
         base.Dispose(disposing);

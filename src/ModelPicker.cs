@@ -66,11 +66,13 @@ public sealed class ModelPicker : UserControl
     public ProductModel SelectedModel
     {
         get { return _modelSelector.SelectedItem as ProductModel; }
+        set { _modelSelector.SelectedItem = value; }
     }
 
     public AddressPair SelectedSubModel
     {
         get { return _optionCheck.SelectedItem as AddressPair; }
+        set { _optionCheck.SelectedItem = value; }
     }
 
     public Int32 OptionFlags
@@ -130,9 +132,9 @@ public sealed class ModelPicker : UserControl
             _lastModel = metaInfo;
             _optionCheck.DisplayMember = ControlNames.Get(1615119949);
             _optionCheck.DataSource = metaInfo.GetOptions();
-            // If the new list leaves nothing selected, index 0 is forced so listeners get a
-            // sub-model.
-            if (_optionCheck.SelectedItem == null)
+            // If the new list leaves nothing selected, index 0 is forced, when the list has one, so
+            // listeners get a sub-model.
+            if (_optionCheck.SelectedItem == null && _optionCheck.Items.Count > 0)
             {
                 _optionCheck.SelectedIndex = 0;
             }
@@ -278,8 +280,9 @@ public sealed class ModelPicker : UserControl
         _modelSelector.Enabled = enabled;
         _optionCheck.Enabled = enabled;
         _functionOptionComboBox.Enabled = enabled;
-        _denoiseOptioncheck.Enabled = enabled;
-        _bitOptionCheck.Enabled = enabled;
+        // _initialization is set exactly while no registered function option locks the boxes.
+        _denoiseOptioncheck.Enabled = enabled && _initialization;
+        _bitOptionCheck.Enabled = enabled && _initialization;
     }
 
     /// <summary>

@@ -126,9 +126,8 @@ sealed class ObjectHolder : ValueBase
     /// </summary>
     public override ValueBase Clone()
     {
-        // The boxed value is shared with the clone, so the field copy in Merge on one is seen by
-        // the other.
-        ObjectHolder dup = new ObjectHolder(cff);
+        // The clone holds its own box, so the field copy in Merge on one is not seen by the other.
+        ObjectHolder dup = new ObjectHolder(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(cff));
         dup.SetTag(GetTag());
         return dup;
     }

@@ -33,5 +33,5 @@ sealed class OptionRegistry
     /// <summary>
     /// 该选项集中的功能配置
     /// </summary>
-    public static FunctionCode[] AllOptions = new FunctionCode[] { FirstOption, SecondOption, ThirdOption, FourthOption };
+    public static FunctionCode[] AllOptions = new FunctionCode[] { FirstOption, SecondOption, ThirdOption, FourthOption, FifthOption };
 }

@@ -66,6 +66,9 @@ partial class OptionsPanel
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing) {
+			if (disposing) {
+				factory.GetTarget().RemoveRefreshHandler(new MethodInvoker(LoadValues));
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

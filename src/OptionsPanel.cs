@@ -306,7 +306,7 @@ public sealed partial class OptionsPanel : UserControl
 			lblNotUnlockPassword.Visible = showUnlockPassword;
 			if (visibilityRules.ShowNotUnlockPassword())
 			{
-				lblNotUnlockPassword.Text = TextResources.GetString(2127);
+				lblNotUnlockPassword.Text = TextResources.GetString(2347);
 			}
 
 			// ResumeLayout(false) followed by PerformLayout applies all the deferred visibility

@@ -111,6 +111,7 @@ public sealed class LoginForm : Form
         {
             Console.Beep();
             e.Cancel = true;
+            return;
         }
 
         //2.保存计数键设置
@@ -306,6 +307,8 @@ public sealed class LoginForm : Form
         }
         catch
         {
+            if (_link != null)
+            { _link.Close(); }
             MessageBoxHelper.Show(this, TextResources.GetString(5673), TextResources.GetString(5674));
         }
     }
@@ -376,7 +379,9 @@ public sealed class LoginForm : Form
             if (_commandData == null)
             { this._createNew = true; }
             else if (IsLocked() || config.GetModel().ModelCode != _commandData.GetFactory().GetTarget().GetDeviceConfig().GetModel().ModelCode)
-            { this._createNew = true; this.SetLocked(false); }
+            { this._createNew = true; }
+            else
+            { this._createNew = false; }
 
             // 创建一体化配置
             _factory = HandlerFactory.Create(model, config.GetSerial(), true, config.GetFunctionCode());
@@ -442,6 +447,7 @@ public sealed class LoginForm : Form
                 // takes over the factory's data. Either way the dialog closes.
                 if (_createNew)
                 {
+                    SetLocked(false);
                     _commandData = new CommandData(_factory);
                     _childReady.Invoke(_commandData);
                 }

@@ -54,6 +54,12 @@ public sealed class SelectionDialog : Form
     {
         ApplyFont();
         ApplyTexts();
+        if (!isNewEntry)
+        {
+            // An edit starts the picker at the model and sub-model passed in.
+            modelPicker.SelectedModel = selectedModel;
+            modelPicker.SelectedSubModel = selectedAddress;
+        }
     }
 
     private void ApplyFont()

@@ -99,6 +99,7 @@ public class PanelTests
             Assert.True(notGetWeather.Checked);
             Assert.Equal(3, serverModel.SelectedValue);
             Assert.Equal("123456", unlockPassword.Text);
+            Assert.NotEqual(notGetWeather.Text, Forms.Field<Label>(host.Panel, "lblNotUnlockPassword").Text);
 
             onlyMode.Value = 12m;
             notAllowHang.Checked = false;

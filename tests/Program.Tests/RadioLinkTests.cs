@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -117,6 +118,52 @@ public class RadioLinkTests
             Assert.NotNull(link);
             link.Close();
         }
+    }
+
+    [Fact]
+    public void InfiniteReadTimeout_WaitsForTheRadiosAnswer()
+    {
+        ProductModel model = ModelCatalog.GetRootModel();
+        using (new RadioStandIn(model.ModelCode, model.GetOptions()[0], Password))
+        {
+            IDeviceLink link;
+            Assert.True(DeviceLink.OpenPort(out link, false));
+            try
+            {
+                ((SerialPort)link).ReadTimeout = SerialPort.InfiniteTimeout;
+                DeviceLink.SetAesKey(Password);
+                Assert.True(DeviceLink.SendQueryFrame(link));
+            }
+            finally
+            {
+                link.Close();
+            }
+        }
+    }
+
+    [Fact]
+    public void ReadDeviceId_AnsweredWithOneStatusByte_Fails()
+    {
+        DeviceLink.SetAesKey(Password);
+        string deviceId;
+        Assert.False(DeviceLink.ReadDeviceId(new StatusByteLink(), out deviceId, true));
+        Assert.Equal(string.Empty, deviceId);
+    }
+
+    /// <summary>A link on which every send succeeds and every read answers one Ack byte.</summary>
+    private sealed class StatusByteLink : IDeviceLink
+    {
+        public bool Open() => true;
+        public bool Close() => true;
+        public bool Receive(out byte[] data, int length, bool waitAll)
+        {
+            data = new[] { ProtocolCodes.Ack() };
+            return true;
+        }
+        public bool Send(byte[] data) => true;
+        public bool SendText(string text) => true;
+        public bool Connect() => true;
+        public void ClearBuffer() { }
     }
 
     /// <summary>

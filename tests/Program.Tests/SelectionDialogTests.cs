@@ -64,6 +64,51 @@ public class SelectionDialogTests
     }
 
     [Fact]
+    public void OkOnEdit_ReturnsModelAndSubModelPassedIn()
+    {
+        ProductModel model = ModelCatalog.GetIsModel();
+        using (SelectionDialog dialog = new SelectionDialog(model, model.GetOptions()[1]))
+        {
+            dialog.Shown += (sender, e) => dialog.BeginInvoke(new MethodInvoker(() => Field<Button>(dialog, "okButton").PerformClick()));
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+
+            Assert.Same(model, dialog.GetSelection());
+            Assert.Equal(model.GetOptions()[1], dialog.GetChoice());
+        }
+    }
+
+    /// <summary>
+    /// A registered option sets and locks the option boxes, also when the options are enabled
+    /// again; an unregistered one leaves them to the user.
+    /// </summary>
+    [Fact]
+    public void OptionBoxes_StayLockedByRegisteredOption()
+    {
+        ProductModel model = ModelCatalog.GetIsModel();
+        bool[] enabled = new bool[2];
+        using (SelectionDialog dialog = new SelectionDialog())
+        {
+            dialog.Shown += (sender, e) => dialog.BeginInvoke(new MethodInvoker(() =>
+            {
+                ModelPicker picker = Field<ModelPicker>(dialog, "modelPicker");
+                CheckBox denoise = Field<CheckBox>(picker, "_denoiseOptioncheck");
+                Field<ComboBox>(picker, "_modelSelector").SelectedItem = model;
+                ComboBox function = Field<ComboBox>(picker, "_functionOptionComboBox");
+                function.SelectedValue = model.OptionFunctionList[1].CodeNumber;
+                picker.SetOptionsEnabled(true);
+                enabled[0] = denoise.Enabled;
+                function.SelectedValue = 67;
+                picker.SetOptionsEnabled(true);
+                enabled[1] = denoise.Enabled;
+                dialog.Close();
+            }));
+            dialog.ShowDialog();
+
+            Assert.Equal(new[] { false, true }, enabled);
+        }
+    }
+
+    [Fact]
     public void Cancel_ReturnsNulls()
     {
         ProductModel model = ModelCatalog.GetIsModel();
