@@ -3,7 +3,7 @@ using JALBETIX.DP104.BaseClass.Datas;
 /// <summary>
 /// One channel (measurement point) record of 63 bytes (62 in the compact layout). PacketDecoder
 /// sets it through point names and ProtocolEncoder reads it through channel names; each pair below
-/// shares one field, paired by byte and bit (GAPS M7). Index, the 1-based slot in its block, and
+/// shares one field, paired by byte and bit. Index, the 1-based slot in its block, and
 /// AlarmSourceId, whose bytes 26-27 the encoder fills with the encode tone again, are kept in
 /// memory only.
 /// </summary>
