@@ -88,7 +88,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否成功</returns>
-    internal static bool SendQueryFrame(IDeviceLink port)
+    internal static bool EnterReadWriteMode(IDeviceLink port)
     {
         string cmdName = ControlNames.Lookup(1615110640);
         return EnterPAP(cmdName, port);
@@ -98,7 +98,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否成功</returns>
-    internal static bool SendResetFrame(IDeviceLink port)
+    internal static bool EnterProgrammingMode(IDeviceLink port)
     {
         string cmdName = ControlNames.Lookup(1615110632);
         return EnterPAP(cmdName, port);
@@ -108,7 +108,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否成功</returns>
-    internal static bool SendAckFrame(IDeviceLink port)
+    internal static bool EnterFirmwareUpgrade(IDeviceLink port)
     {
         string cmdName = ControlNames.Lookup(1615110624);
         return EnterPAP(cmdName, port);
@@ -118,13 +118,13 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否成功</returns>
-    internal static bool SendTextFrame(IDeviceLink port)
+    internal static bool EnterDedicatedMode(IDeviceLink port)
     {
         string cmdName = ControlNames.Lookup(1615110552);
         byte[] cmd = Encoding.ASCII.GetBytes(cmdName);
         byte[] realCmd = new byte[cmd.Length + 11];
         cmd.CopyTo(realCmd, 0);
-        return EnterPAP(port, realCmd);
+        return SendCommand(port, realCmd);
     }
     /// <summary>
     /// 进入PAP流程
@@ -138,9 +138,9 @@ static class DeviceLink
         {
             string title = ControlNames.Lookup(1615110548) + cmdName;
             Logger.Write(title, ConsoleColor.White);
-            if (EnterPAP(port, cmdName, true))
+            if (SendCommand(port, cmdName, true))
             {
-                if (Is_HasCode(port))
+                if (ReceiveAck(port))
                 {
                     Logger.Done(false);
                     return true;
@@ -158,7 +158,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否发送成功</returns>
-    internal static bool CheckEndReply(IDeviceLink port)
+    internal static bool SendPAPFinished(IDeviceLink port)
     {
         try
         {
@@ -179,7 +179,7 @@ static class DeviceLink
     {
         try
         {
-            if (port.Send(m_ProgramModeCmd) && Is_HasCode(port))
+            if (port.Send(m_ProgramModeCmd) && ReceiveAck(port))
             {
                 return true;
             }
@@ -193,7 +193,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否收到应答</returns>
-    private static bool Is_HasCode(IDeviceLink port)
+    private static bool ReceiveAck(IDeviceLink port)
     {
         try
         {
@@ -211,7 +211,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>应答状态</returns>
-    private static int Get_DataCount(IDeviceLink port)
+    private static int ReceiveWriteReply(IDeviceLink port)
     {
         try
         {
@@ -286,7 +286,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否请求成功</returns>
-    public static bool CheckKeyMarker(IDeviceLink port)
+    public static bool ExitPAP(IDeviceLink port)
     {
         try
         {
@@ -303,7 +303,7 @@ static class DeviceLink
     /// </summary>
     /// <param name="port">串口</param>
     /// <returns>是否发送成功</returns>
-    private static bool IsPortConnected(IDeviceLink port)
+    private static bool SendContinue(IDeviceLink port)
     {
         try
         {
@@ -327,7 +327,7 @@ static class DeviceLink
         int index = 0;
         for (; index < last; index++)
         {
-            if (data[index] == 87)
+            if (data[index] == ProtocolCodes.GetStartByte())
             {
                 break;
             }
@@ -387,9 +387,9 @@ static class DeviceLink
     /// <param name="port">串口</param>
     /// <param name="cmdName">命令名称</param>
     /// <returns>是否发送成功</returns>
-    private static bool EnterPAP(IDeviceLink port, string cmdName)
+    private static bool SendCommand(IDeviceLink port, string cmdName)
     {
-        return EnterPAP(port, cmdName, false);
+        return SendCommand(port, cmdName, false);
     }
     /// <summary>
     /// 通过串口发送命令
@@ -398,7 +398,7 @@ static class DeviceLink
     /// <param name="cmdName">命令名称</param>
     /// <param name="encrypt">是否加密</param>
     /// <returns>是否发送成功</returns>
-    private static bool EnterPAP(IDeviceLink port, string cmdName, bool encrypt)
+    private static bool SendCommand(IDeviceLink port, string cmdName, bool encrypt)
     {
         if (cmdName == null)
         {
@@ -407,7 +407,7 @@ static class DeviceLink
         if (encrypt)
         {
             byte[] cmd = Encoding.ASCII.GetBytes(cmdName);
-            return EnterPAP(port, cmd, encrypt);
+            return SendCommand(port, cmd, encrypt);
         }
         return port.SendText(cmdName);
     }
@@ -417,9 +417,9 @@ static class DeviceLink
     /// <param name="port">串口</param>
     /// <param name="cmd">指令集</param>
     /// <returns>是否发送成功</returns>
-    private static bool EnterPAP(IDeviceLink port, byte[] cmd)
+    private static bool SendCommand(IDeviceLink port, byte[] cmd)
     {
-        return EnterPAP(port, cmd, false);
+        return SendCommand(port, cmd, false);
     }
     /// <summary>
     /// 通过串口发送命令
@@ -428,7 +428,7 @@ static class DeviceLink
     /// <param name="cmd">指令集</param>
     /// <param name="encrypt">是否加密</param>
     /// <returns>是否发送成功</returns>
-    private static bool EnterPAP(IDeviceLink port, byte[] cmd, bool encrypt)
+    private static bool SendCommand(IDeviceLink port, byte[] cmd, bool encrypt)
     {
         if (encrypt)
         {
@@ -550,9 +550,9 @@ static class DeviceLink
     /// <returns>是否读取成功</returns>
     internal static bool ReadDeviceId(IDeviceLink port, out string info, bool checkInfo)
     {
-        byte[] cmd1 = { 0x02, 0x00 };
+        byte[] cmd1 = { (byte)ConfigSection.IdentityInfo, 0x00 };
         cmd1 = PacketBuilder.BuildFramedPacket(ProtocolCodes.ReadCommand(), cmd1);
-        if (EnterPAP(port, cmd1, true) && Read(port, true, out byte[] response1) && response1.Length >= 24)
+        if (SendCommand(port, cmd1, true) && Read(port, true, out byte[] response1) && response1.Length >= 24)
         {
             byte[] data = new byte[16];
             Array.Copy(response1, 8, data, 0, 16);
@@ -572,7 +572,7 @@ static class DeviceLink
             }
         }
         info = string.Empty;
-        CheckKeyMarker(port);
+        ExitPAP(port);
         return false;
     }
     /// <summary>
@@ -613,7 +613,7 @@ static class DeviceLink
         byte[] cmd1 = { 0x16, 0x00 };
         cmd1 = PacketBuilder.BuildFramedPacket(ProtocolCodes.ReadCommand(), cmd1);
         Logger.Write(ControlNames.Lookup(1615110480), ConsoleColor.White);
-        if (EnterPAP(port, cmd1, true))
+        if (SendCommand(port, cmd1, true))
         {
             if (Read(port, true, out byte[] response2))
             {
@@ -640,7 +640,7 @@ static class DeviceLink
         }
         radioInfo = string.Empty;
         SoftVer = 0;
-        CheckKeyMarker(port);
+        ExitPAP(port);
         return false;
     }
     /// <summary>
@@ -653,21 +653,21 @@ static class DeviceLink
     {
         try
         {
-            byte[] cmd = { 0x01, 0x00 };
+            byte[] cmd = { (byte)ConfigSection.DeviceInfo, 0x00 };
             cmd = PacketBuilder.BuildFramedPacket(ProtocolCodes.ReadCommand(), cmd);
             //开始读数据
             string content = ControlNames.Lookup(1615110406);
             Logger.Write(content, ConsoleColor.White);
-            if (EnterPAP(port, cmd, true))
+            if (SendCommand(port, cmd, true))
             {
                 if (Read(port, true, out byte[] ack))
                 {
                     Logger.Done(false);
-                    byte[] content_en = new byte[16];
-                    Array.Copy(ack, 8, content_en, 0, 16);
-                    if (PacketDecoder.DecodeHeader(content_en, out DeviceConfig ets, isDecry))
+                    byte[] header = new byte[16];
+                    Array.Copy(ack, 8, header, 0, 16);
+                    if (PacketDecoder.DecodeHeader(header, out DeviceConfig config, isDecry))
                     {
-                        return ets;
+                        return config;
                     }
                 }
             }
@@ -679,35 +679,35 @@ static class DeviceLink
     {
         try
         {
-            byte[] cmd = { 0x01, 0x00 };
+            byte[] cmd = { (byte)ConfigSection.DeviceInfo, 0x00 };
             cmd = PacketBuilder.BuildFramedPacket(ProtocolCodes.ReadCommand(), cmd);
             //开始读数据
             string content = ControlNames.Lookup(1615110406);
             Logger.Write(content, ConsoleColor.White);
-            if (EnterPAP(port, cmd, true))
+            if (SendCommand(port, cmd, true))
             {
                 if (Read(port, true, out byte[] ack))
                 {
                     Logger.Done(false);
-                    byte[] content_en = new byte[16];
-                    Array.Copy(ack, 8, content_en, 0, 16);
-                    if (PacketDecoder.DecodeHeader(content_en, out DeviceConfig ets, true))
+                    byte[] header = new byte[16];
+                    Array.Copy(ack, 8, header, 0, 16);
+                    if (PacketDecoder.DecodeHeader(header, out DeviceConfig config, true))
                     {
-                        return ets;
+                        return config;
                     }
                     else
                     {
-                        var _ProgramVersion = Encoding.ASCII.GetString(content_en, 0, 8);
-                        List<AddressPair> manufacturer = new List<AddressPair>()
+                        var modelCode = Encoding.ASCII.GetString(header, 0, 8);
+                        List<AddressPair> addresses = new List<AddressPair>()
                         {
                             AddressFactory.GetFirstAddress(), AddressFactory.GetSecondAddress(), AddressFactory.GetThirdAddress(), AddressFactory.GetFourthAddress()
                         };
-                        ProductModel _basicInformation = new ProductModel(ControlNames.Lookup(1615110443), _ProgramVersion, ControlNames.Lookup(1615110443), manufacturer.ToArray(), ProtocolVersion.Hand200, null, true, false, string.Empty, null);
-                        int _Decry_Mode = ByteConverter.ReadUInt16(content_en, 8);
-                        int _NoiseReduction = ByteConverter.ReadUInt16(content_en, 10);
-                        ets = new DeviceConfig(_basicInformation);
-                        ets.Update(new AddressPair(_Decry_Mode, _NoiseReduction));
-                        return ets;
+                        ProductModel model = new ProductModel(ControlNames.Lookup(1615110443), modelCode, ControlNames.Lookup(1615110443), addresses.ToArray(), ProtocolVersion.Hand200, null, true, false, string.Empty, null);
+                        int first = ByteConverter.ReadUInt16(header, 8);
+                        int second = ByteConverter.ReadUInt16(header, 10);
+                        config = new DeviceConfig(model);
+                        config.Update(new AddressPair(first, second));
+                        return config;
                     }
                 }
             }
@@ -723,7 +723,7 @@ static class DeviceLink
     /// <param name="target">目标数据</param>
     /// <param name="port">串口</param>
     /// <returns></returns>
-    public static bool ProgramDevice(Form parentForm, HandlerFactory factory, ConfigTarget target, IDeviceLink port)
+    public static bool ReadConfiguration(Form parentForm, HandlerFactory factory, ConfigTarget target, IDeviceLink port)
     {
         if (RequestRead(port))
         {
@@ -748,7 +748,7 @@ static class DeviceLink
                 }
                 if (ParseConfigFrame(response, target))
                 {
-                    if (IsPortConnected(port))
+                    if (SendContinue(port))
                     {
                         continue;
                     }
@@ -758,7 +758,7 @@ static class DeviceLink
                 break;
             }
             //退出PAP
-            CheckKeyMarker(port);
+            ExitPAP(port);
             MessageBoxHelper.Show(parentForm, TextResources.Get(5654));
         }
         return false;
@@ -773,7 +773,7 @@ static class DeviceLink
         try
         {
             byte[] cmd = PacketBuilder.BuildShortPacket(ProtocolCodes.ReadCommand());
-            if (EnterPAP(port, cmd, true))
+            if (SendCommand(port, cmd, true))
             {
                 return true;
             }
@@ -784,130 +784,130 @@ static class DeviceLink
     /// <summary>
     /// 解析对讲机返回的数据包
     /// </summary>
-    /// <param name="password">数据包</param>
+    /// <param name="frame">数据包</param>
     /// <param name="target">目标数据</param>
     /// <returns>解析是否正常</returns>
-    public static bool ParseConfigFrame(byte[] password, ConfigTarget target)
+    public static bool ParseConfigFrame(byte[] frame, ConfigTarget target)
     {
-        if (password.Length < 6)
+        if (frame.Length < 6)
         {
-            Logger.Write(string.Format(ControlNames.Lookup(1615110435), password.Length), ConsoleColor.Red);
-            Logger.Write(password);
+            Logger.Write(string.Format(ControlNames.Lookup(1615110435), frame.Length), ConsoleColor.Red);
+            Logger.Write(frame);
             return false;
         }
-        if (password[0] == ProtocolCodes.FrameHead() && password[1] == ProtocolCodes.FrameType() && password[password.Length - 1] == ProtocolCodes.FrameTail())
+        if (frame[0] == ProtocolCodes.FrameHead() && frame[1] == ProtocolCodes.FrameType() && frame[frame.Length - 1] == ProtocolCodes.FrameTail())
         {
-            int Packet_Total_Length = ByteConverter.ReadUInt16(password, 2);
-            if (password.Length == Packet_Total_Length + 6)
+            int Packet_Total_Length = ByteConverter.ReadUInt16(frame, 2);
+            if (frame.Length == Packet_Total_Length + 6)
             {
                 if (Packet_Total_Length == 0)
                 {
-                    Logger.Write(string.Format(ControlNames.Lookup(1615111912), password.Length), ConsoleColor.DarkYellow);
+                    Logger.Write(string.Format(ControlNames.Lookup(1615111912), frame.Length), ConsoleColor.DarkYellow);
                     return true;
                 }
-                int Packet_Item_Length = ByteConverter.ReadUInt16(password, 6);
+                int Packet_Item_Length = ByteConverter.ReadUInt16(frame, 6);
                 if (Packet_Item_Length == 0)
                 {
-                    Logger.Write(string.Format(ControlNames.Lookup(1615111863), password.Length), ConsoleColor.DarkYellow);
+                    Logger.Write(string.Format(ControlNames.Lookup(1615111863), frame.Length), ConsoleColor.DarkYellow);
                     return true;
                 }
                 if ((Packet_Total_Length - 4) % (Packet_Item_Length) != 0)
                 {
-                    Logger.Write(string.Format(ControlNames.Lookup(1615111798), password.Length), ConsoleColor.Red);
+                    Logger.Write(string.Format(ControlNames.Lookup(1615111798), frame.Length), ConsoleColor.Red);
                     return false;
                 }
                 ConfigSet config = target.GetFactory().GetConfig();
-                byte[] band_data;
+                byte[] itemData;
                 int Item_Datasize;
-                string _str_ki_;
-                ConfigSection Packet_Type = (ConfigSection)password[4];
-                Logger.Write(string.Format(ControlNames.Lookup(1615111713), password.Length, Packet_Type.ToString(), password[5]), ConsoleColor.DarkYellow);
+                string serial;
+                ConfigSection Packet_Type = (ConfigSection)frame[4];
+                Logger.Write(string.Format(ControlNames.Lookup(1615111713), frame.Length, Packet_Type.ToString(), frame[5]), ConsoleColor.DarkYellow);
                 Item_Datasize = (Packet_Total_Length - 4) / Packet_Item_Length;
-                band_data = new byte[Item_Datasize];
-                for (int _Index_ = 0; _Index_ < Packet_Item_Length; _Index_++)
+                itemData = new byte[Item_Datasize];
+                for (int index = 0; index < Packet_Item_Length; index++)
                 {
-                    Array.Copy(password, (0 + _Index_) * Item_Datasize + 8, band_data, 0, Item_Datasize);
+                    Array.Copy(frame, index * Item_Datasize + 8, itemData, 0, Item_Datasize);
                     switch (Packet_Type)
                     {
                         case ConfigSection.IdentityInfo:
-                            byte[] content_en = new byte[16];
-                            Array.Copy(password, 8, content_en, 0, 16);
-                            _str_ki_ = ByteConverter.ToHexString(content_en);
-                            if (!SerialNumberValidator.IsValidSerial(_str_ki_))
+                            byte[] idBytes = new byte[16];
+                            Array.Copy(frame, 8, idBytes, 0, 16);
+                            serial = ByteConverter.ToHexString(idBytes);
+                            if (!SerialNumberValidator.IsValidSerial(serial))
                             {
-                                _str_ki_ = string.Empty;
+                                serial = string.Empty;
                             }
-                            target.GetDeviceConfig().Update(_str_ki_);
+                            target.GetDeviceConfig().Update(serial);
                             return true;
                         case ConfigSection.GeneralSettings:
-                            if (PacketDecoder.Decode(config.GeneralSettingsCode(), band_data, target.GetDeviceSettings()))
+                            if (PacketDecoder.Decode(config.GeneralSettingsCode(), itemData, target.GetDeviceSettings()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.ButtonSettings:
-                            if (PacketDecoder.Decode(config.ButtonSettingsCode(), band_data, target.GetModelHolder()))
+                            if (PacketDecoder.Decode(config.ButtonSettingsCode(), itemData, target.GetModelHolder()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.ShortMessage:
-                            if (!PacketDecoder.Decode(config.ShortMessageCode(), band_data, target.GetSlots()))
+                            if (!PacketDecoder.Decode(config.ShortMessageCode(), itemData, target.GetSlots()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.MenuSettings:
-                            if (PacketDecoder.Decode(config.MenuSettingsCode(), band_data, target.GetBitfield()))
+                            if (PacketDecoder.Decode(config.MenuSettingsCode(), itemData, target.GetBitfield()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.GPSSettings:
-                            if (PacketDecoder.Decode(config.GpsSettingsCode(), band_data, target.GetGpsConfig()))
+                            if (PacketDecoder.Decode(config.GpsSettingsCode(), itemData, target.GetGpsConfig()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.SignalingSystem:
-                            if (PacketDecoder.Decode(config.SignalingSystemCode(), band_data, target.GetItemRegistry()))
+                            if (PacketDecoder.Decode(config.SignalingSystemCode(), itemData, target.GetItemRegistry()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.MDC:
-                            if (!PacketDecoder.DecodeRecord(config.MdcCode(), band_data, target.GetItemRegistry()))
+                            if (!PacketDecoder.DecodeRecord(config.MdcCode(), itemData, target.GetItemRegistry()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.DigitalRedAlert:
-                            if (!PacketDecoder.DecodeFrame(config.DigitalRedAlertCode(), band_data, target.GetItemRegistry()))
+                            if (!PacketDecoder.DecodeFrame(config.DigitalRedAlertCode(), itemData, target.GetItemRegistry()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.AnalogAddress:
-                            if (!PacketDecoder.Decode(config.AnalogAddressCode(), band_data, SignalTypes.Analog, target.GetAddressTable()))
+                            if (!PacketDecoder.Decode(config.AnalogAddressCode(), itemData, SignalTypes.Analog, target.GetAddressTable()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.DigitalAddress:
-                            if (!PacketDecoder.Decode(config.DigitalAddressCode(), band_data, SignalTypes.Digital, target.GetAddressTable()))
+                            if (!PacketDecoder.Decode(config.DigitalAddressCode(), itemData, SignalTypes.Digital, target.GetAddressTable()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.RxGroup:
-                            if (!PacketDecoder.Decode(config.RxGroupCode(), band_data, target.GetGroupSink()))
+                            if (!PacketDecoder.Decode(config.RxGroupCode(), itemData, target.GetGroupSink()))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.Zone:
                             {
-                                if (!PacketDecoder.Decode(config.ZoneCode(), band_data, target.GetPointSink()))
+                                if (!PacketDecoder.Decode(config.ZoneCode(), itemData, target.GetPointSink()))
                                 {
                                     return false;
                                 }
@@ -915,20 +915,20 @@ static class DeviceLink
                             }
                         case ConfigSection.Channel:
                             {
-                                if (!PacketDecoder.DecodeAnalogPoint(config.ChannelCode(), band_data, target.GetPointSink()))
+                                if (!PacketDecoder.DecodeAnalogPoint(config.ChannelCode(), itemData, target.GetPointSink()))
                                 {
                                     return false;
                                 }
                                 break;
                             }
                         case ConfigSection.ScanSettings:
-                            if (PacketDecoder.Decode(config.ScanSettingsCode(), band_data, target.GetScaleSink()))
+                            if (PacketDecoder.Decode(config.ScanSettingsCode(), itemData, target.GetScaleSink()))
                             {
                                 return true;
                             }
                             return false;
                         case ConfigSection.Scan:
-                            if (!PacketDecoder.Decode(config.ScanCode(), band_data, target.GetNameRegistry()))
+                            if (!PacketDecoder.Decode(config.ScanCode(), itemData, target.GetNameRegistry()))
                             {
                                 return false;
                             }
@@ -950,12 +950,12 @@ static class DeviceLink
     /// PAP写常规设置
     /// </summary>
     /// <param name="factory"></param>
-    /// <param name="fws"></param>
+    /// <param name="source"></param>
     /// <param name="port"></param>
     /// <returns></returns>
-    private static bool Write_Data(HandlerFactory factory, DeviceSettings fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, DeviceSettings source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchDeviceSettings(factory.GetConfig().GeneralSettingsCode(), fws);
+        byte[] data = ProtocolEncoder.DispatchDeviceSettings(factory.GetConfig().GeneralSettingsCode(), source);
         Logger.Write(string.Format(ControlNames.Lookup(1615112172), data.Length), ConsoleColor.White);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.GeneralSettings, factory.GetConfig().GeneralSettingsCode(), data, 1);
         return Write_Data(cmd, port);
@@ -965,12 +965,12 @@ static class DeviceLink
     /// PAP写按键功能
     /// </summary>
     /// <param name="factory"></param>
-    /// <param name="fws"></param>
+    /// <param name="source"></param>
     /// <param name="port"></param>
     /// <returns></returns>
-    private static bool Write_Data(HandlerFactory factory, ModelHolder fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, ModelHolder source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchChannelTable(factory.GetConfig().ButtonSettingsCode(), fws, factory);
+        byte[] data = ProtocolEncoder.DispatchChannelTable(factory.GetConfig().ButtonSettingsCode(), source, factory);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.ButtonSettings, factory.GetConfig().ButtonSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
@@ -978,16 +978,15 @@ static class DeviceLink
     /// PAP写短信
     /// </summary>
     /// <param name="factory"></param>
-    /// <param name="fws"></param>
+    /// <param name="source"></param>
     /// <param name="port"></param>
     /// <returns></returns>
-    private static bool Write_Data(HandlerFactory factory, SlotCollection fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, SlotCollection source, IDeviceLink port)
     {
-        List<LabelControl> gi = fws.GetActiveSlots();
-        bool isExists = gi.Count > 0;
-        if (isExists)
+        List<LabelControl> activeSlots = source.GetActiveSlots();
+        if (activeSlots.Count > 0)
         {
-            foreach (var item in gi)
+            foreach (var item in activeSlots)
             {
                 byte[] datas = ProtocolEncoder.DispatchTextMessage(factory.GetConfig().ShortMessageCode(), item);
                 byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.ShortMessage, factory.GetConfig().ShortMessageCode(), datas, 1);
@@ -1008,29 +1007,29 @@ static class DeviceLink
         return true;
     }
 
-    private static bool Write_Data(HandlerFactory factory, BitfieldSink fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, BitfieldSink source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchStatusFlags(factory.GetConfig().MenuSettingsCode(), fws);
+        byte[] data = ProtocolEncoder.DispatchStatusFlags(factory.GetConfig().MenuSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.MenuSettings, factory.GetConfig().MenuSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
 
-    private static bool Write_Data(HandlerFactory factory, GpsConfig fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, GpsConfig source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchTimeZone(factory.GetConfig().GpsSettingsCode(), fws);
+        byte[] data = ProtocolEncoder.DispatchTimeZone(factory.GetConfig().GpsSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.GPSSettings, factory.GetConfig().GpsSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
 
-    private static bool Write_Data(HandlerFactory factory, ItemRegistry fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, ItemRegistry source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchModuleStatus(factory.GetConfig().SignalingSystemCode(), fws);
+        byte[] data = ProtocolEncoder.DispatchModuleStatus(factory.GetConfig().SignalingSystemCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.SignalingSystem, factory.GetConfig().SignalingSystemCode(), data, 1);
         if (Write_Data(cmd, port))
         {
             if (factory.GetConfig().GetFeatures().HasMdc())
             {
-                List<DeviceRecord> mdcs = fws.GetPrimaryItems();
+                List<DeviceRecord> mdcs = source.GetPrimaryItems();
                 foreach (var item in mdcs)
                 {
                     data = ProtocolEncoder.DispatchDigitalInput(factory.GetConfig().MdcCode(), item);
@@ -1046,12 +1045,12 @@ static class DeviceLink
                 List<byte> itemList = null;
                 int count = 0;
                 ConfigSection sysType = ConfigSection.DigitalRedAlert;
-                byte ZoneValue = factory.GetConfig().DigitalRedAlertCode();
-                List<DigitalRedAlertItem> alerts = fws.GetSecondaryItems();
+                byte sectionCode = factory.GetConfig().DigitalRedAlertCode();
+                List<DigitalRedAlertItem> alerts = source.GetSecondaryItems();
                 foreach (var item in alerts)
                 {
-                    data = ProtocolEncoder.DispatchPulseInput(ZoneValue, item);
-                    if (GlobalSettings.Enabled)
+                    data = ProtocolEncoder.DispatchPulseInput(sectionCode, item);
+                    if (GlobalSettings.CombinePackets)
                     {
                         //合并操作模式
                         if (itemList == null)
@@ -1063,9 +1062,9 @@ static class DeviceLink
                             itemList.AddRange(data);
                         }
                         ++count;
-                        if (count >= GlobalSettings.Timing.FirstDelay)
+                        if (count >= GlobalSettings.Timing.DigitalRedAlertBatch)
                         {
-                            cmd = PacketBuilder.BuildPayloadPacket(sysType, ZoneValue, itemList.ToArray(), count);
+                            cmd = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, itemList.ToArray(), count);
                             if (!Write_Data(cmd, port))
                             {
                                 return false;
@@ -1077,7 +1076,7 @@ static class DeviceLink
                     else
                     {
                         //顺序处理模式
-                        cmd = PacketBuilder.BuildPayloadPacket(sysType, ZoneValue, data, 1);
+                        cmd = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, data, 1);
                         if (!Write_Data(cmd, port))
                         {
                             return false;
@@ -1085,9 +1084,9 @@ static class DeviceLink
                     }
                 }
                 //合并操作模式下的执行
-                if (GlobalSettings.Enabled && count > 0)
+                if (GlobalSettings.CombinePackets && count > 0)
                 {
-                    cmd = PacketBuilder.BuildPayloadPacket(sysType, ZoneValue, itemList.ToArray(), count);
+                    cmd = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, itemList.ToArray(), count);
                     if (!Write_Data(cmd, port))
                     {
                         return false;
@@ -1101,12 +1100,12 @@ static class DeviceLink
         return false;
     }
 
-    private static bool Write_Data(HandlerFactory factory, AddressTable fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, AddressTable source, IDeviceLink port)
     {
         byte[] data;
         if (factory.GetConfig().GetFeatures().HasAnalogAddress())
         {
-            List<CallIdentity> analogs = fws.GetAnalogEntries();
+            List<CallIdentity> analogs = source.GetAnalogEntries();
             foreach (var item in analogs)
             {
                 var datas = ProtocolEncoder.DispatchSignalPoint(factory.GetConfig().AnalogAddressCode(), item);
@@ -1123,12 +1122,12 @@ static class DeviceLink
             List<byte> holder = null;
             int count = 0;
             ConfigSection sysType = ConfigSection.DigitalAddress;
-            byte Zone = factory.GetConfig().DigitalAddressCode();
-            List<CallIdentity> digitals = fws.GetDigitalEntries();
+            byte sectionCode = factory.GetConfig().DigitalAddressCode();
+            List<CallIdentity> digitals = source.GetDigitalEntries();
             foreach (var aitem in digitals)
             {
-                data = ProtocolEncoder.DispatchSignalPoint(Zone, aitem);
-                if (GlobalSettings.Enabled)
+                data = ProtocolEncoder.DispatchSignalPoint(sectionCode, aitem);
+                if (GlobalSettings.CombinePackets)
                 {
                     //合并操作模式
                     if (holder == null)
@@ -1140,9 +1139,9 @@ static class DeviceLink
                         holder.AddRange(data);
                     }
                     ++count;
-                    if (count >= GlobalSettings.Timing.SecondDelay)
+                    if (count >= GlobalSettings.Timing.DigitalAddressBatch)
                     {
-                        var datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                        var datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                         if (!Write_Data(datas, port))
                         {
                             return false;
@@ -1154,7 +1153,7 @@ static class DeviceLink
                 else
                 {
                     //顺序处理模式
-                    data = PacketBuilder.BuildPayloadPacket(sysType, Zone, data, 1);
+                    data = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, data, 1);
                     if (!Write_Data(data, port))
                     {
                         return false;
@@ -1162,9 +1161,9 @@ static class DeviceLink
                 }
             }
             //合并操作模式下的执行
-            if (GlobalSettings.Enabled && count > 0)
+            if (GlobalSettings.CombinePackets && count > 0)
             {
-                data = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                data = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                 if (!Write_Data(data, port))
                 {
                     return false;
@@ -1176,20 +1175,20 @@ static class DeviceLink
         return true;
     }
 
-    private static bool Write_Data(HandlerFactory factory, GroupSink fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, GroupSink source, IDeviceLink port)
     {
         int count = 0;
 
         List<byte> holder = null;
         byte[] data;
         ConfigSection sysType = ConfigSection.RxGroup;
-        byte Zone = factory.GetConfig().RxGroupCode();
+        byte sectionCode = factory.GetConfig().RxGroupCode();
 
-        List<ConfigurationItem> Rxgroups = fws.GetItems();
+        List<ConfigurationItem> Rxgroups = source.GetItems();
         foreach (var item in Rxgroups)
         {
             data = ProtocolEncoder.DispatchSetpointList(factory.GetConfig().RxGroupCode(), item);
-            if (GlobalSettings.Enabled)
+            if (GlobalSettings.CombinePackets)
             {
                 //合并操作模式
                 if (holder == null)
@@ -1201,9 +1200,9 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.ThirdDelay)
+                if (count >= GlobalSettings.Timing.RxGroupBatch)
                 {
-                    byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                    byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                     if (!Write_Data(datas, port))
                     {
                         return false;
@@ -1223,9 +1222,9 @@ static class DeviceLink
             }
         }
         //合并操作模式下的执行
-        if (GlobalSettings.Enabled && count > 0)
+        if (GlobalSettings.CombinePackets && count > 0)
         {
-            byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+            byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
             if (!Write_Data(datas, port))
             {
                 return false;
@@ -1245,11 +1244,11 @@ static class DeviceLink
         List<byte> holder = null;
         byte[] datas;
         ConfigSection sysType = ConfigSection.Zone;
-        byte Zone = factory.GetConfig().ZoneCode();
+        byte sectionCode = factory.GetConfig().ZoneCode();
         foreach (ChannelBlock zone in zones)
         {
-            data = ProtocolEncoder.DispatchChannelBlock(Zone, zone, factory);
-            if (GlobalSettings.Enabled)
+            data = ProtocolEncoder.DispatchChannelBlock(sectionCode, zone, factory);
+            if (GlobalSettings.CombinePackets)
             {
                 //合并操作模式
                 if (holder == null)
@@ -1261,9 +1260,9 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.FourthDelay)
+                if (count >= GlobalSettings.Timing.ZoneBatch)
                 {
-                    datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                    datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                     if (!Write_Data(datas, port))
                     {
                         return false;
@@ -1275,7 +1274,7 @@ static class DeviceLink
             else
             {
                 //顺序处理模式
-                datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, data, 1);
+                datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, data, 1);
                 if (!Write_Data(datas, port))
                 {
                     return false;
@@ -1283,9 +1282,9 @@ static class DeviceLink
             }
         }
         //合并操作模式下的执行
-        if (GlobalSettings.Enabled && count > 0)
+        if (GlobalSettings.CombinePackets && count > 0)
         {
-            datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+            datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
             if (!Write_Data(datas, port))
             {
                 return false;
@@ -1295,20 +1294,20 @@ static class DeviceLink
         }
 
         Logger.Write(ControlNames.Lookup(1615112086), ConsoleColor.White);
-        if (GlobalSettings.Enabled && holder != null)
+        if (GlobalSettings.CombinePackets && holder != null)
         {
             holder.Clear();
             count = 0;
         }
 
         sysType = ConfigSection.Channel;
-        Zone = factory.GetConfig().ChannelCode();
+        sectionCode = factory.GetConfig().ChannelCode();
         foreach (ChannelBlock zone in zones)
         {
             foreach (ChannelEntry ch in zone.GetChannels())
             {
-                data = ProtocolEncoder.DispatchMeasurementPoint(Zone, ch);
-                if (GlobalSettings.Enabled)
+                data = ProtocolEncoder.DispatchMeasurementPoint(sectionCode, ch);
+                if (GlobalSettings.CombinePackets)
                 {
                     //合并操作模式
                     if (holder == null)
@@ -1320,9 +1319,9 @@ static class DeviceLink
                         holder.AddRange(data);
                     }
                     ++count;
-                    if (count >= GlobalSettings.Timing.FifthDelay)
+                    if (count >= GlobalSettings.Timing.ChannelBatch)
                     {
-                        datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                        datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                         if (!Write_Data(datas, port))
                         {
                             return false;
@@ -1334,7 +1333,7 @@ static class DeviceLink
                 else
                 {
                     //顺序处理模式
-                    datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, data, 1);
+                    datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, data, 1);
                     if (!Write_Data(datas, port))
                     {
                         return false;
@@ -1342,9 +1341,9 @@ static class DeviceLink
                 }
             }
             //合并操作模式下的执行
-            if (GlobalSettings.Enabled && count > 0)
+            if (GlobalSettings.CombinePackets && count > 0)
             {
-                datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                 if (!Write_Data(datas, port))
                 {
                     return false;
@@ -1356,27 +1355,27 @@ static class DeviceLink
         return true;
     }
 
-    private static bool Write_Data(HandlerFactory factory, ScaleSink fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, ScaleSink source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchScaledValue(factory.GetConfig().ScanSettingsCode(), fws);
+        byte[] data = ProtocolEncoder.DispatchScaledValue(factory.GetConfig().ScanSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.ScanSettings, factory.GetConfig().ScanSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
 
-    private static bool Write_Data(HandlerFactory factory, NameRegistry fws, IDeviceLink port)
+    private static bool Write_Data(HandlerFactory factory, NameRegistry source, IDeviceLink port)
     {
         int count = 0;
 
         List<byte> holder = null;
         byte[] data;
         ConfigSection sysType = ConfigSection.Scan;
-        byte Zone = factory.GetConfig().ScanCode();
+        byte sectionCode = factory.GetConfig().ScanCode();
 
-        List<CounterBlock> scans = fws.ToList();
+        List<CounterBlock> scans = source.ToList();
         foreach (var item in scans)
         {
-            data = ProtocolEncoder.DispatchCounterBlock(Zone, item);
-            if (GlobalSettings.Enabled)
+            data = ProtocolEncoder.DispatchCounterBlock(sectionCode, item);
+            if (GlobalSettings.CombinePackets)
             {
                 //合并操作模式
                 if (holder == null)
@@ -1388,9 +1387,9 @@ static class DeviceLink
                     holder.AddRange(data);
                 }
                 ++count;
-                if (count >= GlobalSettings.Timing.SixthDelay)
+                if (count >= GlobalSettings.Timing.ScanBatch)
                 {
-                    byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+                    byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
                     if (!Write_Data(datas, port))
                     {
                         return false;
@@ -1402,7 +1401,7 @@ static class DeviceLink
             else
             {
                 //顺序处理模式
-                data = PacketBuilder.BuildPayloadPacket(sysType, Zone, data, 1);
+                data = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, data, 1);
                 if (!Write_Data(data, port))
                 {
                     return false;
@@ -1410,9 +1409,9 @@ static class DeviceLink
             }
         }
         //合并操作模式下的执行
-        if (GlobalSettings.Enabled && count > 0)
+        if (GlobalSettings.CombinePackets && count > 0)
         {
-            byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, Zone, holder.ToArray(), count);
+            byte[] datas = PacketBuilder.BuildPayloadPacket(sysType, sectionCode, holder.ToArray(), count);
             if (!Write_Data(datas, port))
             {
                 return false;
@@ -1437,10 +1436,10 @@ static class DeviceLink
             byte[] data = ProtocolEncoder.ComputeMd5Digest(pwd);
             byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.Password, 0x00, data, 1);
             byte[] newCmd = PacketBuilder.BuildFramedPacket(ProtocolCodes.WriteCommand(), cmd);
-            if (EnterPAP(port, newCmd, true))
+            if (SendCommand(port, newCmd, true))
             {
                 Thread.Sleep(500);
-                if (Is_HasCode(port))
+                if (ReceiveAck(port))
                 {
                     return true;
                 }
@@ -1466,9 +1465,9 @@ static class DeviceLink
                 int writeCount = 0;
                 while (writeCount < 2)
                 {
-                    if (EnterPAP(port, newData, true))
+                    if (SendCommand(port, newData, true))
                     {
-                        int rs = Get_DataCount(port);
+                        int rs = ReceiveWriteReply(port);
                         if (rs != ProtocolCodes.Retry())
                         {
                             return rs == ProtocolCodes.Ack();
@@ -1490,9 +1489,9 @@ static class DeviceLink
     /// <param name="deviceConfig">本地连接数据</param>
     /// <param name="port">串口</param>
     /// <param name="Is_ModifyPwd">是否只更改密码</param>
-    /// <param name="showError">为true时不显示完成提示</param>
+    /// <param name="silent">为true时不显示完成提示</param>
     /// <returns></returns>
-    public static bool UploadConfiguration(Form parentForm, HandlerFactory factory, DeviceConfig deviceConfig, IDeviceLink port, bool Is_ModifyPwd, bool showError)
+    public static bool UploadConfiguration(Form parentForm, HandlerFactory factory, DeviceConfig deviceConfig, IDeviceLink port, bool Is_ModifyPwd, bool silent)
     {
         Logger.Write(ControlNames.Lookup(1615112029), ConsoleColor.White);
         if (Write_Data(factory, factory.GetConfig().GetDeviceSettings(), port))
@@ -1635,10 +1634,10 @@ static class DeviceLink
             Logger.Failed();
             return false;
         }
-        if (CheckEndReply(port))
+        if (SendPAPFinished(port))
         {
             Logger.Complete();
-            if (!showError)
+            if (!silent)
             {
                 MessageBoxHelper.Show(parentForm, TextResources.Get(5632));
             }
@@ -1649,36 +1648,36 @@ static class DeviceLink
     /// <summary>
     /// 对比功能
     /// </summary>
-    /// <param name="currentVarsion">当前程序版本号</param>
-    /// <param name="otherVarsion">对比程序版本号</param>
+    /// <param name="current">当前程序版本号</param>
+    /// <param name="other">对比程序版本号</param>
     /// <param name="error">错误提示</param>
     /// <returns>ture匹配 false 不匹配</returns>
-    public static bool CompareFunctionCodes(FunctionCode currentVarsion, FunctionCode otherVarsion, out string error)
+    public static bool CompareFunctionCodes(FunctionCode current, FunctionCode other, out string error)
     {
         error = string.Empty;
-        if (currentVarsion == null)
+        if (current == null)
         {
-            currentVarsion = OptionRegistry.FirstOption;
+            current = OptionRegistry.FirstOption;
         }
-        if (otherVarsion == null)
+        if (other == null)
         {
-            otherVarsion = OptionRegistry.FirstOption;
+            other = OptionRegistry.FirstOption;
         }
 
-        byte[] c1 = Encoding.ASCII.GetBytes(currentVarsion.Code);
-        byte[] c2 = Encoding.ASCII.GetBytes(otherVarsion.Code);
+        byte[] c1 = Encoding.ASCII.GetBytes(current.Code);
+        byte[] c2 = Encoding.ASCII.GetBytes(other.Code);
         int code1 = c1[0];
         int code2 = c2[0];
         if (code1 == code2)
         {
             return true;
         }
-        if (currentVarsion.DenoiseFunction && !otherVarsion.DenoiseFunction)
+        if (current.DenoiseFunction && !other.DenoiseFunction)
         {
             error = string.Format(TextResources.Get(5694), TextResources.Get(1883));
             return false;
         }
-        if (currentVarsion.BTFunction && !otherVarsion.BTFunction)
+        if (current.BTFunction && !other.BTFunction)
         {
             error = string.Format(TextResources.Get(5694), TextResources.Get(1884));
             return false;
@@ -1687,29 +1686,29 @@ static class DeviceLink
         {
             return true;
         }
-        error = string.Format(ControlNames.Lookup(1615111435), TextResources.Get(5686), get_NotHasFunction(currentVarsion, otherVarsion), TextResources.Get(5687));
+        error = string.Format(ControlNames.Lookup(1615111435), TextResources.Get(5686), GetMissingFunctions(current, other), TextResources.Get(5687));
         return false;
     }
 
     /// <summary>
     /// 得到不支持的功能
     /// </summary>
-    /// <param name="currentVarsion">当前程序版本</param>
-    /// <param name="otherVarsion">比较程序版本</param>
+    /// <param name="current">当前程序版本</param>
+    /// <param name="other">比较程序版本</param>
     /// <returns>返回错误信息</returns>
-    private static string get_NotHasFunction(FunctionCode currentVarsion, FunctionCode otherVarsion)
+    private static string GetMissingFunctions(FunctionCode current, FunctionCode other)
     {
         string error = string.Empty;
-        if (otherVarsion.DenoiseFunction)
+        if (other.DenoiseFunction)
         {
-            if (!currentVarsion.DenoiseFunction)
+            if (!current.DenoiseFunction)
             {
                 error += TextResources.Get(1883) + ControlNames.Lookup(1615111473);
             }
         }
-        if (otherVarsion.BTFunction)
+        if (other.BTFunction)
         {
-            if (!currentVarsion.BTFunction)
+            if (!current.BTFunction)
             {
                 error += TextResources.Get(1884) + ControlNames.Lookup(1615111473);
             }
@@ -1723,30 +1722,30 @@ static class DeviceLink
         byte[] cmd = new byte[4];
         byte[] length = ByteConverter.GetBytes(data.Length);
         length.CopyTo(cmd, 0);
-        if (EnterPAP(port, cmd, true) && Is_HasCode(port))
+        if (SendCommand(port, cmd, true) && ReceiveAck(port))
         {
             int index = 0;
             while (index < data.Length)
             {
-                int item;
+                int blockSize;
                 int dLength = data.Length - index;
 
                 if (dLength < 256)
                 {
-                    item = dLength;
+                    blockSize = dLength;
                 }
                 else
                 {
-                    item = 256;
+                    blockSize = 256;
                 }
-                cmd = new byte[item + 2];
-                length = ByteConverter.GetBytes((short)item);
+                cmd = new byte[blockSize + 2];
+                length = ByteConverter.GetBytes((short)blockSize);
                 length.CopyTo(cmd, 0);
-                Array.Copy(data, index, cmd, 2, item);
+                Array.Copy(data, index, cmd, 2, blockSize);
 
-                if (EnterPAP(port, cmd, true) && Is_HasCode(port))
+                if (SendCommand(port, cmd, true) && ReceiveAck(port))
                 {
-                    index += item;
+                    index += blockSize;
                     backgroundWorker.ReportProgress(index * 100 / data.Length);
                 }
                 else
@@ -1754,7 +1753,7 @@ static class DeviceLink
                     return false;
                 }
             }
-            CheckEndReply(port);
+            SendPAPFinished(port);
             MessageBoxHelper.Show(parentForm, TextResources.Get(5632));
             return true;
         }
@@ -1785,8 +1784,8 @@ static class DeviceLink
         byte[] cmd = new byte[4];
         byte[] length = ByteConverter.GetBytes(data.Length);
         length.CopyTo(cmd, 0);
-        bool Flag = EnterPAP(port, cmd, true);
-        if (Flag && Is_HasCode(port))
+        bool Flag = SendCommand(port, cmd, true);
+        if (Flag && ReceiveAck(port))
         {
             int Position = 0;
             while (Position < data.Length)
@@ -1805,7 +1804,7 @@ static class DeviceLink
                 length = ByteConverter.GetBytes((short)blockSize);
                 length.CopyTo(cmd, 0);
                 Array.Copy(data, Position, cmd, 2, blockSize);
-                Flag = EnterPAP(port, cmd, true);
+                Flag = SendCommand(port, cmd, true);
                 if (Flag)
                 {
                     if (firstBlock)
@@ -1816,7 +1815,7 @@ static class DeviceLink
                     }
                     else
                     {
-                        RespondValue = Is_HasCode(port);
+                        RespondValue = ReceiveAck(port);
                     }
                 }
                 backgroundWorker.ReportProgress(255, ControlNames.Lookup(1615111464));
@@ -1836,7 +1835,7 @@ static class DeviceLink
                 }
                 else
                 {
-                    CheckEndReply(port);
+                    SendPAPFinished(port);
                     return false;
                 }
             }
@@ -1854,7 +1853,7 @@ static class DeviceLink
         }
         if (Flag && Get_OutPAPAck(port))
         {
-            CheckEndReply(port);
+            SendPAPFinished(port);
             return false;
         }
         return false;

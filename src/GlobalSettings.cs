@@ -25,34 +25,34 @@ static class GlobalSettings
     }
 
     /// <summary>
-    /// 是否包含声码板型号
+    /// 是否合并操作模式（多个条目合并为一个数据包发送）
     /// </summary>
-    public static bool Enabled = true;
+    public static bool CombinePackets = true;
 
     /// <summary>
-    /// 产品要用到的加密因子步骤数默认值
+    /// 合并操作模式下每个数据包的条目数默认值
     /// </summary>
     public static TimingSettings Timing = new TimingSettings
     {
-        FirstDelay = 4,
-        SecondDelay = 5,
-        ThirdDelay = 7,
-        FourthDelay = 7,
-        FifthDelay = 5,
-        SixthDelay = 6,
+        DigitalRedAlertBatch = 4,
+        DigitalAddressBatch = 5,
+        RxGroupBatch = 7,
+        ZoneBatch = 7,
+        ChannelBatch = 5,
+        ScanBatch = 6,
     };
 
     /// <summary>
-    /// Holds the six default step counts; a copy of Timing is a value copy, so editing the copy
+    /// Holds the six default batch sizes; a copy of Timing is a value copy, so editing the copy
     /// leaves the shared default unchanged.
     /// </summary>
     public struct TimingSettings
     {
-        public int FirstDelay;
-        public int SecondDelay;
-        public int ThirdDelay;
-        public int FourthDelay;
-        public int FifthDelay;
-        public int SixthDelay;
+        public int DigitalRedAlertBatch;
+        public int DigitalAddressBatch;
+        public int RxGroupBatch;
+        public int ZoneBatch;
+        public int ChannelBatch;
+        public int ScanBatch;
     }
 }

@@ -269,14 +269,14 @@ public sealed class LoginForm : Form
                     DeviceLink.SetAesKey(password);
                     // [口平台]别名下载是在口平台下执行
                     // [其他平台]个人资料下载
-                    if (GetMode() == LoginMode.Alias && DeviceLink.SendResetFrame(_link) || GetMode() == LoginMode.Personality && DeviceLink.SendQueryFrame(_link))
+                    if (GetMode() == LoginMode.Alias && DeviceLink.EnterProgrammingMode(_link) || GetMode() == LoginMode.Personality && DeviceLink.EnterReadWriteMode(_link))
                     {
                         // 读取设备配置
                         config = DeviceLink.ReadDeviceConfig(_link, false);
                         if (config == null)
                         { MessageBoxHelper.Show(this, TextResources.GetString(5638)); }
                         else if (!ModelCatalog.ContainsModelCode(config.GetModel().ModelCode))
-                        { DeviceLink.CheckKeyMarker(_link); MessageBoxHelper.Show(this, TextResources.GetString(5668)); }
+                        { DeviceLink.ExitPAP(_link); MessageBoxHelper.Show(this, TextResources.GetString(5668)); }
                         else if (GetMode() == LoginMode.Personality)
                         { e.Result = DownloadPersonality(config); }
                         else if (GetMode() == LoginMode.Alias)
@@ -287,7 +287,7 @@ public sealed class LoginForm : Form
                             { e.Result = DownloadAlias(config); }
                             else
                             {
-                                DeviceLink.CheckKeyMarker(_link);
+                                DeviceLink.ExitPAP(_link);
                                 MessageBoxHelper.Show(this, TextResources.GetString(5668));
                             }
                         }
@@ -343,7 +343,7 @@ public sealed class LoginForm : Form
                 { return true; }
             }
 
-            DeviceLink.CheckKeyMarker(_link);//不是同一机型
+            DeviceLink.ExitPAP(_link);//不是同一机型
             MessageBoxHelper.Show(this, TextResources.GetString(5665));
         }
         catch
@@ -368,7 +368,7 @@ public sealed class LoginForm : Form
             // 预检：当前机型是否支持该选项
             if (!model.HasOption(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()))
             {
-                DeviceLink.CheckKeyMarker(_link);
+                DeviceLink.ExitPAP(_link);
                 MessageBoxHelper.Show(this, TextResources.GetString(5665));
                 return false;
             }
@@ -405,7 +405,7 @@ public sealed class LoginForm : Form
             if (DeviceLink.ReadDeviceId(_link, out deviceId, true))
             {
                 target.GetDeviceConfig().Update(deviceId);
-                return DeviceLink.ProgramDevice(this, _factory, target, _link);
+                return DeviceLink.ReadConfiguration(this, _factory, target, _link);
             }
             else
             {

@@ -21,8 +21,8 @@ internal sealed class Radio
 
     private readonly AESsvr aes = new AESsvr();
     private readonly byte[] header = new byte[16];
-    private readonly byte[] queryCommand;
-    private readonly byte[] resetCommand;
+    private readonly byte[] readWriteCommand;
+    private readonly byte[] programmingCommand;
 
     /// <summary>The frames written per section, in the order the sections were first written.</summary>
     private readonly List<KeyValuePair<byte, List<byte[]>>> sections = new List<KeyValuePair<byte, List<byte[]>>>();
@@ -44,8 +44,8 @@ internal sealed class Radio
         header[13] = (byte)version.Minor;
         header[14] = (byte)version.Build;
         header[15] = (byte)version.Revision;
-        queryCommand = Encoding.ASCII.GetBytes(ControlNames.Lookup(1615110640));
-        resetCommand = Encoding.ASCII.GetBytes(ControlNames.Lookup(1615110632));
+        readWriteCommand = Encoding.ASCII.GetBytes(ControlNames.Lookup(1615110640));
+        programmingCommand = Encoding.ASCII.GetBytes(ControlNames.Lookup(1615110632));
         using (MD5 md5 = MD5.Create())
         {
             // The program's IV: the MD5 of its IV token (DeviceLink's static constructor).
@@ -127,7 +127,7 @@ internal sealed class Radio
             Console.WriteLine("{0} bytes not decrypted: no answer", encrypted.Length);
             return;
         }
-        if (Same(plain, queryCommand) || Same(plain, resetCommand))
+        if (Same(plain, readWriteCommand) || Same(plain, programmingCommand))
         {
             Console.WriteLine("enter");
             written.Clear();

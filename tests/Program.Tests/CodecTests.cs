@@ -185,7 +185,7 @@ public class CodecTests
                 ScaleNum = 4, OppositeRunningCondition = 9, SourceId1 = 10, SourceId2 = 11, SourceId3 = 12 + i,
             });
         }
-        // Five alerts: a packet of FirstDelay (4) and one of 1; a repeat count of 15 goes as 255.
+        // Five alerts: a packet of DigitalRedAlertBatch (4) and one of 1; a repeat count of 15 goes as 255.
         for (int i = 0; i < 5; i++)
         {
             registry.TryAddSecondary(new DigitalRedAlertItem
@@ -198,7 +198,7 @@ public class CodecTests
         Assert.True(Send(read, ConfigSection.SignalingSystem, config.SignalingSystemCode(), new[] { ProtocolEncoder.DispatchModuleStatus(config.SignalingSystemCode(), registry) }));
         Assert.True(Send(read, ConfigSection.MDC, config.MdcCode(), registry.GetPrimaryItems().Select(d => ProtocolEncoder.DispatchDigitalInput(config.MdcCode(), d))));
         Assert.True(Send(read, ConfigSection.DigitalRedAlert, config.DigitalRedAlertCode(),
-            registry.GetSecondaryItems().Select(a => ProtocolEncoder.DispatchPulseInput(config.DigitalRedAlertCode(), a)), GlobalSettings.Timing.FirstDelay));
+            registry.GetSecondaryItems().Select(a => ProtocolEncoder.DispatchPulseInput(config.DigitalRedAlertCode(), a)), GlobalSettings.Timing.DigitalRedAlertBatch));
 
         ItemRegistry r = read.GetConfig().GetItemRegistry();
         Assert.Equal(new object[] { true, false, 3, true, 40, 50, 6 },
@@ -237,7 +237,7 @@ public class CodecTests
         Assert.True(Send(read, ConfigSection.AnalogAddress, config.AnalogAddressCode(),
             table.GetAnalogEntries().Select(c => ProtocolEncoder.DispatchSignalPoint(config.AnalogAddressCode(), c))));
         Assert.True(Send(read, ConfigSection.DigitalAddress, config.DigitalAddressCode(),
-            table.GetDigitalEntries().Select(c => ProtocolEncoder.DispatchSignalPoint(config.DigitalAddressCode(), c)), GlobalSettings.Timing.SecondDelay));
+            table.GetDigitalEntries().Select(c => ProtocolEncoder.DispatchSignalPoint(config.DigitalAddressCode(), c)), GlobalSettings.Timing.DigitalAddressBatch));
 
         AddressTable r = read.GetConfig().GetAddressTable();
         Assert.Equal(2, r.GetAnalogEntries().Count);
@@ -257,7 +257,7 @@ public class CodecTests
     {
         HandlerFactory written = Create(0, true), read = Create(0, false);
         ConfigSet config = written.GetConfig();
-        // Eight groups: a packet of ThirdDelay (7) and one of 1.
+        // Eight groups: a packet of RxGroupBatch (7) and one of 1.
         for (int i = 0; i < 8; i++)
         {
             ConfigurationItem group = new ConfigurationItem { ID = i, Name = "Group " + i };
@@ -267,7 +267,7 @@ public class CodecTests
         }
 
         Assert.True(Send(read, ConfigSection.RxGroup, config.RxGroupCode(),
-            config.GetGroupSink().GetItems().Select(g => ProtocolEncoder.DispatchSetpointList(config.RxGroupCode(), g)), GlobalSettings.Timing.ThirdDelay));
+            config.GetGroupSink().GetItems().Select(g => ProtocolEncoder.DispatchSetpointList(config.RxGroupCode(), g)), GlobalSettings.Timing.RxGroupBatch));
 
         Assert.Equal(8, read.GetConfig().GetGroupSink().GetItems().Count);
         Assert.Equal(config.GetGroupSink().GetItems().Select(Fields), read.GetConfig().GetGroupSink().GetItems().Select(Fields));
@@ -278,14 +278,14 @@ public class CodecTests
     {
         ConfigSet config = from.GetConfig();
         return Send(to, ConfigSection.Zone, config.ZoneCode(),
-            config.GetPointSink().Select(zone => ProtocolEncoder.DispatchChannelBlock(config.ZoneCode(), zone, from)), GlobalSettings.Timing.FourthDelay);
+            config.GetPointSink().Select(zone => ProtocolEncoder.DispatchChannelBlock(config.ZoneCode(), zone, from)), GlobalSettings.Timing.ZoneBatch);
     }
 
     [Fact]
     public void Zones_ReadBackWithTheirChannelSlots()
     {
         HandlerFactory written = Create(0, true), read = Create(0, false);
-        // Eight zones: a packet of FourthDelay (7) and one of 1; channels in slots 2 and 16.
+        // Eight zones: a packet of ZoneBatch (7) and one of 1; channels in slots 2 and 16.
         for (int i = 0; i < 8; i++)
         {
             ChannelBlock zone = new ChannelBlock { BlockId = i + 1, Enabled = i % 2 == 0, Name = "Zone " + i };
@@ -354,7 +354,7 @@ public class CodecTests
 
         Assert.True(SendZones(written, read));
         Assert.True(Send(read, ConfigSection.Channel, config.ChannelCode(),
-            zone.GetChannels().Select(c => ProtocolEncoder.DispatchMeasurementPoint(config.ChannelCode(), c)), GlobalSettings.Timing.FifthDelay));
+            zone.GetChannels().Select(c => ProtocolEncoder.DispatchMeasurementPoint(config.ChannelCode(), c)), GlobalSettings.Timing.ChannelBatch));
 
         Assert.Equal(zone.GetChannels().Select(Fields), read.GetConfig().GetPointSink().FindBlock(1).GetChannels().Select(Fields));
     }
@@ -384,7 +384,7 @@ public class CodecTests
     {
         HandlerFactory written = Create(0, true), read = Create(0, false);
         ConfigSet config = written.GetConfig();
-        // Seven lists: a packet of SixthDelay (6) and one of 1; each starts with the master channel.
+        // Seven lists: a packet of ScanBatch (6) and one of 1; each starts with the master channel.
         for (int i = 0; i < 7; i++)
         {
             CounterBlock list = new CounterBlock { ID = i, Name = "Scan " + i, GroupId = 1000 + i, Mode = 2, IntervalInMSecs = 1000, Enabled = i % 2 == 0, TargetId = 500 + i };
@@ -395,7 +395,7 @@ public class CodecTests
         }
 
         Assert.True(Send(read, ConfigSection.Scan, config.ScanCode(),
-            config.GetNameRegistry().ToList().Select(b => ProtocolEncoder.DispatchCounterBlock(config.ScanCode(), b)), GlobalSettings.Timing.SixthDelay));
+            config.GetNameRegistry().ToList().Select(b => ProtocolEncoder.DispatchCounterBlock(config.ScanCode(), b)), GlobalSettings.Timing.ScanBatch));
 
         Assert.Equal(7, read.GetConfig().GetNameRegistry().ToList().Count);
         Assert.Equal(config.GetNameRegistry().ToList().Select(Fields), read.GetConfig().GetNameRegistry().ToList().Select(Fields));

@@ -132,7 +132,7 @@ public class RadioLinkTests
             {
                 ((SerialPort)link).ReadTimeout = SerialPort.InfiniteTimeout;
                 DeviceLink.SetAesKey(Password);
-                Assert.True(DeviceLink.SendQueryFrame(link));
+                Assert.True(DeviceLink.EnterReadWriteMode(link));
             }
             finally
             {
@@ -176,7 +176,7 @@ public class RadioLinkTests
         Assert.True(DeviceLink.OpenPort(out link, false));
         DeviceLink.ConfigureTimeouts(link);
         DeviceLink.SetAesKey(password);
-        if (personality ? DeviceLink.SendQueryFrame(link) : DeviceLink.SendResetFrame(link))
+        if (personality ? DeviceLink.EnterReadWriteMode(link) : DeviceLink.EnterProgrammingMode(link))
         {
             return link;
         }
@@ -222,7 +222,7 @@ public class RadioLinkTests
             string deviceId;
             Assert.True(DeviceLink.ReadDeviceId(link, out deviceId, true));
             target.GetDeviceConfig().Update(deviceId);
-            Assert.True(ClosingMessageBoxes(() => DeviceLink.ProgramDevice(null, factory, target, link)));
+            Assert.True(ClosingMessageBoxes(() => DeviceLink.ReadConfiguration(null, factory, target, link)));
             return factory;
         }
         finally
@@ -231,7 +231,7 @@ public class RadioLinkTests
         }
     }
 
-    /// <summary>Runs the step and closes every message box it shows (ProgramDevice always shows one).</summary>
+    /// <summary>Runs the step and closes every message box it shows (ReadConfiguration always shows one).</summary>
     private static bool ClosingMessageBoxes(Func<bool> step)
     {
         using (Timer timer = new Timer())
