@@ -3,7 +3,7 @@
 /// </summary>
 internal abstract class CommandBase
 {
-    public abstract ResponseKind CreateResponse();
+    public abstract ResponseKind GetResponseKind();
 }
 
 /// <summary>

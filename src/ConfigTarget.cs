@@ -124,11 +124,11 @@ internal abstract class ConfigTarget
     /// <summary>
     /// Registers a panel's callback for when the parameters are checked or created.
     /// </summary>
-    public void CheckAndCreateParam(MethodInvoker callback) { paramCallbacks.Add(callback); }
+    public void AddParamCallback(MethodInvoker callback) { paramCallbacks.Add(callback); }
 
     public FeatureSwitches GetFeatureSwitches() { return factory.GetFeatures().GetFeatureSwitches(); }
     public VisibilityRules GetVisibilityRules() { return factory.GetFeatures().GetVisibilityRules(); }
-    public FeatureFlags SystemType() { return factory.GetFeatures().GetFeatureFlags(); }
+    public FeatureFlags GetFeatureFlags() { return factory.GetFeatures().GetFeatureFlags(); }
     public int GetMaxItemCount() { return factory.GetSizes().GetMaxItemCount(); }
     public int GetMaxChannelCount() { return factory.GetSizes().GetMaxChannelCount(); }
 }

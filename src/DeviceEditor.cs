@@ -102,7 +102,7 @@ internal sealed partial class DeviceEditor : HandlerFactory
             Register(new DeviceConfig(model));
             GetContext().Attach(address);
             GetContext().Attach(code);
-            Register((DeviceSettings)new ProductSettings(model.DispProductName));
+            Register(new ProductSettings(model.DispProductName));
             // The channel count gives the row count and the zone count gives the column count; see
             // the size rules in ChannelTable.
             channelTable = new ChannelTable(owner.GetSizes().GetChannelCount(), owner.GetSizes().GetZoneCount());
@@ -320,8 +320,8 @@ internal sealed partial class DeviceEditor : HandlerFactory
             public SettingsValidator()
             {
             }
-            public override System.Collections.Generic.List<Finding> FindFindings(Scope argsThermometers, bool argsRT, bool argsDX) => new System.Collections.Generic.List<Finding>();
-            public override System.Collections.Generic.List<Directive> FindDirectives(JALBETIX.DP104.BaseClass.Datas.CallTypes datCallControl, bool argsRT) => new System.Collections.Generic.List<Directive>();
+            public override System.Collections.Generic.List<Finding> FindFindings(Scope scope, bool argsRT, bool argsDX) => new System.Collections.Generic.List<Finding>();
+            public override System.Collections.Generic.List<Directive> FindDirectives(JALBETIX.DP104.BaseClass.Datas.CallTypes callType, bool argsRT) => new System.Collections.Generic.List<Directive>();
         }
 
         internal sealed class ExtendedFlags : ApprovalRules

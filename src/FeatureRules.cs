@@ -17,7 +17,7 @@ internal abstract class FeatureSetBase
     public abstract bool HasGps();
 
     /// <summary>
-    /// The switches SettingsPanel asks (through ConfigTarget.SystemType).
+    /// The switches SettingsPanel asks (through ConfigTarget.GetFeatureFlags).
     /// </summary>
     public abstract FeatureFlags GetFeatureFlags();
 
@@ -71,7 +71,7 @@ internal sealed class HeaderSwitches : FeatureSwitches
 
     public override bool SupportsFeature2() => true;
 
-    public override bool SupportsScan() => true;
+    public override bool SupportsSerialNumber() => true;
 }
 
 /// <summary>

@@ -16,7 +16,7 @@ public class FeatureSwitches
     {
         return false;
     }
-    public virtual bool SupportsScan()
+    public virtual bool SupportsSerialNumber()
     {
         return false;
     }

@@ -33,8 +33,8 @@ internal static class FontLoader
                 {
                     fontFiles = new PrivateFontCollection();
                     fontFiles.AddFontFile(file);
-                    Font size = font ?? Control.DefaultFont;
-                    font = new Font(fontFiles.Families[0], size.Size, size.Style, size.Unit);
+                    Font baseFont = font ?? Control.DefaultFont;
+                    font = new Font(fontFiles.Families[0], baseFont.Size, baseFont.Style, baseFont.Unit);
                 }
             }
             loaded = true;

@@ -34,15 +34,15 @@ public sealed class ModelInfoPanel : UserControl
     private CheckBox bluetoothCheckBox;
 #pragma warning restore
 
-    internal ModelInfoPanel(ref HandlerFactory a)
+    internal ModelInfoPanel(ref HandlerFactory factory)
     {
-        handlerFactory = a;
+        handlerFactory = factory;
         // The switches, function code and option flag are captured once here. Only the values in
         // LoadModelValues are re-read on refresh, so the set of visible rows stays fixed for the
         // panel's lifetime.
-        featureSwitches = a.GetTarget().GetFeatureSwitches();
-        functionCode = a.GetTarget().GetDeviceConfig().GetFunctionCode();
-        hasOptionFunction = a.GetTarget().GetDeviceConfig().GetModelInfo().HasOptionFunction;
+        featureSwitches = factory.GetTarget().GetFeatureSwitches();
+        functionCode = factory.GetTarget().GetDeviceConfig().GetFunctionCode();
+        hasOptionFunction = factory.GetTarget().GetDeviceConfig().GetModelInfo().HasOptionFunction;
         InitializeComponent();
     }
 
@@ -62,8 +62,7 @@ public sealed class ModelInfoPanel : UserControl
         // thread, and the caller blocks until it finishes.
         if (InvokeRequired)
         {
-            MethodInvoker invoker = ApplyTexts;
-            Invoke(invoker);
+            Invoke(new MethodInvoker(ApplyTexts));
             return;
         }
 
@@ -81,9 +80,8 @@ public sealed class ModelInfoPanel : UserControl
         modelVersionLabel.Visible = (modelVersionTextBox.Visible = featureSwitches.SupportsModelVersion());
         if (featureSwitches.SupportsModelVersion())
             modelVersionLabel.Text = TextResources.GetText(1537);
-        // The serial-number row depends on scan support, not on a serial-number switch.
-        serialNumberLabel.Visible = (serialNumberTextBox.Visible = featureSwitches.SupportsScan());
-        if (featureSwitches.SupportsScan())
+        serialNumberLabel.Visible = (serialNumberTextBox.Visible = featureSwitches.SupportsSerialNumber());
+        if (featureSwitches.SupportsSerialNumber())
             serialNumberLabel.Text = TextResources.GetText(1538);
         voiceLabel.Visible = (voiceTextBox.Visible = featureSwitches.SupportsVoice());
         if (featureSwitches.SupportsVoice())
@@ -119,8 +117,7 @@ public sealed class ModelInfoPanel : UserControl
         // thread. The config is read again on each call, because a refresh can replace it.
         if (InvokeRequired)
         {
-            MethodInvoker invoker = LoadModelValues;
-            Invoke(invoker);
+            Invoke(new MethodInvoker(LoadModelValues));
             return;
         }
 
@@ -131,7 +128,7 @@ public sealed class ModelInfoPanel : UserControl
         if (featureSwitches.SupportsModelVersion())
             modelVersionTextBox.Text = deviceConfig.GetModelVersion().ToString();
 
-        if (featureSwitches.SupportsScan())
+        if (featureSwitches.SupportsSerialNumber())
             serialNumberTextBox.Text = JALBETIX.SnNumber.TryCovertToSnNumberString(deviceConfig.GetSerialNumber());
 
         if (featureSwitches.SupportsVoice())

@@ -82,7 +82,7 @@ public sealed class SettingsPanel : UserControl
         // The feature flags and the option-function flag are read once here. Later model changes
         // are not reflected unless a new panel is built.
         hasOptionFunction = handlerFactory.GetTarget().GetDeviceConfig().OptionInfo().HasOptionFunction;
-        features = handlerFactory.GetTarget().SystemType();
+        features = handlerFactory.GetTarget().GetFeatureFlags();
         InitializeComponent();
     }
 
@@ -93,7 +93,7 @@ public sealed class SettingsPanel : UserControl
         // LoadValues is also passed as a callback, so the controls can be refilled once the
         // parameters are checked or created. That callback may arrive off the UI thread, which is
         // why LoadValues marshals itself.
-        factory.GetTarget().CheckAndCreateParam(new MethodInvoker(LoadValues));
+        factory.GetTarget().AddParamCallback(new MethodInvoker(LoadValues));
     }
 
     private void SettingsPanel_Validated(object sender, EventArgs e)
@@ -109,8 +109,7 @@ public sealed class SettingsPanel : UserControl
         // this method through Invoke and then returns.
         if (InvokeRequired)
         {
-            MethodInvoker invoker = new MethodInvoker(ApplyFeatures);
-            Invoke(invoker);
+            Invoke(new MethodInvoker(ApplyFeatures));
             return;
         }
 
@@ -296,8 +295,7 @@ public sealed class SettingsPanel : UserControl
         {
             if (InvokeRequired)
             {
-                MethodInvoker invoker = new MethodInvoker(LoadValues);
-                Invoke(invoker);
+                Invoke(new MethodInvoker(LoadValues));
                 return;
             }
 
@@ -596,7 +594,7 @@ public sealed class SettingsPanel : UserControl
         aesKeyBox.MaxLength = 8;
         aesKeyBox.Name = "aay";
         aesKeyBox.PasswordFixedLength = false;
-        aesKeyBox.PasswordType = (PasswordTypes)1;
+        aesKeyBox.PasswordType = PasswordTypes.Hex;
         aesKeyBox.ShortcutsEnabled = false;
         aesKeyBox.Size = new Size(100, 21);
         aesKeyBox.TabIndex = 1;
@@ -1204,7 +1202,7 @@ public sealed class SettingsPanel : UserControl
         encryptKeyBox.MaxLength = 10;
         encryptKeyBox.Name = "cna";
         encryptKeyBox.PasswordFixedLength = true;
-        encryptKeyBox.PasswordType = (PasswordTypes)1;
+        encryptKeyBox.PasswordType = PasswordTypes.Hex;
         encryptKeyBox.ShortcutsEnabled = false;
         encryptKeyBox.Size = new System.Drawing.Size(100, 21);
         encryptKeyBox.TabIndex = 1;
@@ -1326,7 +1324,7 @@ public sealed class SettingsPanel : UserControl
         passwordBox.MaxLength = 6;
         passwordBox.Name = ControlNames.Get(1615124542);
         passwordBox.PasswordFixedLength = true;
-        passwordBox.PasswordType = (PasswordTypes)0;
+        passwordBox.PasswordType = PasswordTypes.Numeric;
         passwordBox.ShortcutsEnabled = false;
         passwordBox.Size = new System.Drawing.Size(100, 21);
         passwordBox.TabIndex = 1;

@@ -16,7 +16,7 @@ internal sealed class TextHolder : CommandBase
         caption = value;
     }
 
-    public override ResponseKind CreateResponse()
+    public override ResponseKind GetResponseKind()
     {
         return ResponseKind.Text;
     }

@@ -39,8 +39,8 @@ public abstract class ValidationBase
         return false;
     }
 
-    public abstract System.Collections.Generic.List<Finding> FindFindings(Scope argsThermometers, bool argsRT, bool argsDX);
-    public abstract System.Collections.Generic.List<Directive> FindDirectives(CallTypes datCallControl, bool argsRT);
+    public abstract System.Collections.Generic.List<Finding> FindFindings(Scope scope, bool argsRT, bool argsDX);
+    public abstract System.Collections.Generic.List<Directive> FindDirectives(CallTypes callType, bool argsRT);
 
     public virtual IssueList GetFatalIssues() => issues;
     public virtual IssueList GetCriticalIssues() => issues;
