@@ -92,19 +92,19 @@ sealed class PositionKey
     /// <summary>
     /// 参考值
     /// </summary>
-    private readonly SlotOwner cfm;
+    private readonly SlotOwner owner;
     /// <summary>
     /// 起始点数据为 0
     /// </summary>
-    private int cfn;
+    private int index;
 
     /// <summary>
     /// 使用参考字符和偏移量描述单元块信息
     /// </summary>
-    public PositionKey(int start, SlotOwner item)
+    public PositionKey(int index, SlotOwner owner)
     {
-        this.cfn = start;
-        this.cfm = item;
+        this.index = index;
+        this.owner = owner;
     }
 
     /// <summary>
@@ -112,7 +112,7 @@ sealed class PositionKey
     /// </summary>
     public SlotOwner GetOwner()
     {
-        return cfm;
+        return owner;
     }
 
     /// <summary>
@@ -120,17 +120,17 @@ sealed class PositionKey
     /// </summary>
     public int GetIndex()
     {
-        return cfn;
+        return index;
     }
 
     /// <summary>
     /// 设置 0 值的位置
     /// </summary>
-    public void SetIndex(int start)
+    public void SetIndex(int index)
     {
         // Changing the offset changes the hash, so a key must not be changed while held in a
         // hashed collection.
-        cfn = start;
+        this.index = index;
     }
 
     /// <summary>
@@ -150,7 +150,7 @@ sealed class PositionKey
     /// </summary>
     public bool SameIndexAs(PositionKey other)
     {
-        return this.cfn == other.cfn;
+        return this.index == other.index;
     }
     public static bool operator ==(PositionKey a, PositionKey b)
     {
@@ -169,14 +169,14 @@ sealed class PositionKey
     /// </summary>
     public override int GetHashCode()
     {
-        return cfn.GetHashCode();
+        return index.GetHashCode();
     }
     /// <summary>
     /// 转换成对应的描述文本
     /// </summary>
     public override string ToString()
     {
-        return cfn.ToString();
+        return index.ToString();
     }
 }
 
@@ -188,17 +188,17 @@ abstract partial class HandlerFactory
     /// <summary>
     /// 使用指定的对象初始化
     /// </summary> 
-    public abstract void SetTarget(ConfigTarget navi);
+    public abstract void SetTarget(ConfigTarget target);
 
     /// <summary>
     /// 根据指定的产品对象创建最相适应的数据包对象
     /// </summary>
     /// <param name="product"> 产品对象 </param>
     /// <param name="channel"> 频道对象 </param>
-    /// <param name="sign"> 是否使用加密信号 </param>
-    /// <param name="ofun"> 用户选项 </param>
+    /// <param name="loadDefaults"> 是否加载默认条目 </param>
+    /// <param name="functionCode"> 用户选项 </param>
     /// <returns> 具体的数据包对象实现 </returns>
-    internal static HandlerFactory Create(ProductModel product, AddressPair channel, bool sign, FunctionCode ofun)
+    internal static HandlerFactory Create(ProductModel product, AddressPair channel, bool loadDefaults, FunctionCode functionCode)
     {
         if (product == null || channel == null)
             return null;
@@ -208,25 +208,25 @@ abstract partial class HandlerFactory
         // ProductModel falls through to null.
         if (product == ModelCatalog.GetPrimaryModel())
         {
-            result = new MonitorEditor(channel, sign);
+            result = new MonitorEditor(channel, loadDefaults);
         }
         else if (product == ModelCatalog.GetRootModel())
         {
-            result = new DeviceEditor(product, channel, sign, null, null, null, null);
+            result = new DeviceEditor(product, channel, loadDefaults, null, null, null, null);
         }
-        else if (product == ModelCatalog.GetIsModel())
+        else if (product == ModelCatalog.GetOptionModel())
         {
-            result = new DeviceEditor(product, channel, sign, null, new DeviceEditor.AlternateFeatureSet(), ofun, new DeviceEditor.EditorFeatureB());
+            result = new DeviceEditor(product, channel, loadDefaults, null, new DeviceEditor.AlternateFeatureSet(), functionCode, new DeviceEditor.EditorFeatureB());
         }
         else if (product.Parent == ModelCatalog.GetRootModel())
         {
             if (product == ModelCatalog.GetGroupModel())
             {
-                result = new DeviceEditor(product, channel, sign, new DeviceEditor.DefaultSizes(), null, null, null);
+                result = new DeviceEditor(product, channel, loadDefaults, new DeviceEditor.DefaultSizes(), null, null, null);
             }
             else
             {
-                result = new DeviceEditor(product, channel, sign, null, null, null, null);
+                result = new DeviceEditor(product, channel, loadDefaults, null, null, null, null);
             }
             result.GetTarget().GetDeviceConfig().SetProductName(product.ProductName);
             // The product name is set on the old config, which is then replaced by a new one built
@@ -238,11 +238,11 @@ abstract partial class HandlerFactory
         {
             if (product == ModelCatalog.GetAddModel())
             {
-                result = new DeviceEditor(product, channel, sign, new DeviceEditor.DefaultSizes(), new DeviceEditor.VariantFeatureSet(), null, null);
+                result = new DeviceEditor(product, channel, loadDefaults, new DeviceEditor.DefaultSizes(), new DeviceEditor.VariantFeatureSet(), null, null);
             }
             else
             {
-                result = new DeviceEditor(product, channel, sign, new DeviceEditor.DefaultSizes(), null, null, null);
+                result = new DeviceEditor(product, channel, loadDefaults, new DeviceEditor.DefaultSizes(), null, null, null);
             }
             result.GetTarget().GetDeviceConfig().SetProductName(product.ProductName);
             result.GetTarget().SetConfig(new DeviceConfig(product));
@@ -250,15 +250,15 @@ abstract partial class HandlerFactory
         }
         else if (product == ModelCatalog.GetSecondaryModel())
         {
-            result = new ConfigEditor(channel, sign);
+            result = new ConfigEditor(channel, loadDefaults);
         }
         else if (product == ModelCatalog.GetModelWithOptionA())
         {
-            result = new AlarmEditor(channel, sign);
+            result = new AlarmEditor(channel, loadDefaults);
         }
         else if (product == ModelCatalog.GetModelWithOptionB())
         {
-            result = new ChannelEditor(channel, sign);
+            result = new ChannelEditor(channel, loadDefaults);
         }
         else
         {

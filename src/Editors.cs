@@ -6,34 +6,34 @@ internal abstract class ModelEditor : HandlerFactory
 {
     private readonly DeviceEditor editor;
 
-    protected ModelEditor(ProductModel model, AddressPair channel, bool sign)
+    protected ModelEditor(ProductModel model, AddressPair channel, bool loadDefaults)
     {
-        editor = new DeviceEditor(model, channel, sign);
+        editor = new DeviceEditor(model, channel, loadDefaults);
     }
 
     public override FeatureSetBase GetFeatures() { return editor.GetFeatures(); }
     public override LimitSet GetSizes() { return editor.GetSizes(); }
     public override ConfigTarget GetTarget() { return editor.GetTarget(); }
-    public override void SetTarget(ConfigTarget navi) { editor.SetTarget(navi); }
+    public override void SetTarget(ConfigTarget target) { editor.SetTarget(target); }
     public override ConfigSet GetConfigSet() { return editor.GetConfigSet(); }
 }
 
 internal sealed class MonitorEditor : ModelEditor
 {
-    public MonitorEditor(AddressPair channel, bool sign) : base(ModelCatalog.GetPrimaryModel(), channel, sign) { }
+    public MonitorEditor(AddressPair channel, bool loadDefaults) : base(ModelCatalog.GetPrimaryModel(), channel, loadDefaults) { }
 }
 
 internal sealed class ConfigEditor : ModelEditor
 {
-    public ConfigEditor(AddressPair channel, bool sign) : base(ModelCatalog.GetSecondaryModel(), channel, sign) { }
+    public ConfigEditor(AddressPair channel, bool loadDefaults) : base(ModelCatalog.GetSecondaryModel(), channel, loadDefaults) { }
 }
 
 internal sealed class AlarmEditor : ModelEditor
 {
-    public AlarmEditor(AddressPair channel, bool sign) : base(ModelCatalog.GetModelWithOptionA(), channel, sign) { }
+    public AlarmEditor(AddressPair channel, bool loadDefaults) : base(ModelCatalog.GetModelWithOptionA(), channel, loadDefaults) { }
 }
 
 internal sealed class ChannelEditor : ModelEditor
 {
-    public ChannelEditor(AddressPair channel, bool sign) : base(ModelCatalog.GetModelWithOptionB(), channel, sign) { }
+    public ChannelEditor(AddressPair channel, bool loadDefaults) : base(ModelCatalog.GetModelWithOptionB(), channel, loadDefaults) { }
 }

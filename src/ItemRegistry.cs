@@ -182,38 +182,38 @@ public sealed class ItemRegistry
 
     public DeviceRecord FindPrimaryById(int id)
     {
-        foreach (var _ in primaryItems)
-            if (_.ID.Equals(id)) return _;
+        foreach (var item in primaryItems)
+            if (item.ID.Equals(id)) return item;
 
         return null;
     }
 
     public DeviceRecord FindPrimaryByName(string name)
     {
-        DeviceRecord _ = null;
+        DeviceRecord found = null;
 
-        foreach (var ___ in primaryItems)
-            if (___.Name.Equals(name))
+        foreach (var item in primaryItems)
+            if (item.Name.Equals(name))
             {
-                _ = ___;
+                found = item;
                 break;
             }
 
-        return _;
+        return found;
     }
 
     public bool ContainsPrimaryId(int id)
     {
-        foreach (var _ in primaryItems)
-            if (_.ID.Equals(id)) return true;
+        foreach (var item in primaryItems)
+            if (item.ID.Equals(id)) return true;
 
         return false;
     }
 
     public bool ContainsPrimaryName(string name)
     {
-        foreach (var _ in primaryItems)
-            if (_.Name.Equals(name)) return true;
+        foreach (var item in primaryItems)
+            if (item.Name.Equals(name)) return true;
 
         return false;
     }
@@ -280,38 +280,38 @@ public sealed class ItemRegistry
 
     public DigitalRedAlertItem FindSecondaryById(int id)
     {
-        foreach (var _ in secondaryItems)
-            if (_.ID.Equals(id)) return _;
+        foreach (var item in secondaryItems)
+            if (item.ID.Equals(id)) return item;
 
         return null;
     }
 
     public DigitalRedAlertItem FindSecondaryByName(string name)
     {
-        DigitalRedAlertItem _ = null;
+        DigitalRedAlertItem found = null;
 
-        foreach (var ___ in secondaryItems)
-            if (___.Name.Equals(name))
+        foreach (var item in secondaryItems)
+            if (item.Name.Equals(name))
             {
-                _ = ___;
+                found = item;
                 break;
             }
 
-        return _;
+        return found;
     }
 
     public bool ContainsSecondaryId(int id)
     {
-        foreach (var _ in secondaryItems)
-            if (_.ID.Equals(id)) return true;
+        foreach (var item in secondaryItems)
+            if (item.ID.Equals(id)) return true;
 
         return false;
     }
 
     public bool ContainsSecondaryName(string name)
     {
-        foreach (var _ in secondaryItems)
-            if (_.Name.Equals(name)) return true;
+        foreach (var item in secondaryItems)
+            if (item.Name.Equals(name)) return true;
 
         return false;
     }

@@ -96,11 +96,9 @@ public sealed class LoginForm : Form
             // Same font means there is nothing to change. Any failure while restyling leaves the
             // default designer font in place.
             Font loaded = FontLoader.Load();
-            Font current = this.Font;
-            if (loaded == current)
+            if (loaded == Font)
             { return; }
-            Control.ControlCollection controls = this.Controls;
-            FontLoader.Apply(controls);
+            FontLoader.Apply(Controls);
         }
         catch { }
     }
@@ -136,8 +134,7 @@ public sealed class LoginForm : Form
         // May be called from another thread, so the call is re-posted to the UI thread.
         if (InvokeRequired)//避免异常中断程序
         {
-            MethodInvoker invoker = new MethodInvoker(ApplyCaption);
-            Invoke(invoker);
+            Invoke(new MethodInvoker(ApplyCaption));
             return;
         }
 
@@ -366,7 +363,7 @@ public sealed class LoginForm : Form
             ProductModel model = ModelCatalog.FindModelByCode(config.GetModel().ModelCode, false);
 
             // 预检：当前机型是否支持该选项
-            if (!model.HasOption(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()))
+            if (!model.HasChannel(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()))
             {
                 DeviceLink.ExitPAP(_link);
                 MessageBoxHelper.Show(this, TextResources.GetString(5665));

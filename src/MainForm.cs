@@ -35,7 +35,7 @@ public sealed class MainForm : Form
             {
                 return;
             }
-            HandlerFactory factory = HandlerFactory.Create(dialog.GetSelection(), dialog.GetChoice(), true, dialog.GetOutcome());
+            HandlerFactory factory = HandlerFactory.Create(dialog.GetSelectedModel(), dialog.GetSelectedSubModel(), true, dialog.GetFunctionCode());
             if (factory != null)
             {
                 ShowChild(new CommandData(factory));

@@ -36,7 +36,7 @@ public static class ModelCatalog
 
     private static ProductModel inModel;
 
-    private static ProductModel isModel;
+    private static ProductModel optionModel;
 
     private static ProductModel onModel;
 
@@ -136,20 +136,20 @@ public static class ModelCatalog
         inAddresses[4] = AddressFactory.GetFifthAddress();
         inModel = new ProductModel(ControlNames.GetString(1615132748), ControlNames.GetString(1615132797), inAddresses, ProtocolVersion.Version1, groupModel, true, false, null);
 
-        AddressPair[] isAddresses = new AddressPair[5];
-        isAddresses[0] = AddressFactory.GetFirstAddress();
-        isAddresses[1] = AddressFactory.GetSecondAddress();
-        isAddresses[2] = AddressFactory.GetThirdAddress();
-        isAddresses[3] = AddressFactory.GetFourthAddress();
-        isAddresses[4] = AddressFactory.GetFifthAddress();
-        FunctionCode[] isOptions = new FunctionCode[4];
-        isOptions[0] = OptionRegistry.FirstOption;
-        isOptions[1] = OptionRegistry.SecondOption;
-        isOptions[2] = OptionRegistry.ThirdOption;
-        isOptions[3] = OptionRegistry.FourthOption;
+        AddressPair[] optionAddresses = new AddressPair[5];
+        optionAddresses[0] = AddressFactory.GetFirstAddress();
+        optionAddresses[1] = AddressFactory.GetSecondAddress();
+        optionAddresses[2] = AddressFactory.GetThirdAddress();
+        optionAddresses[3] = AddressFactory.GetFourthAddress();
+        optionAddresses[4] = AddressFactory.GetFifthAddress();
+        FunctionCode[] optionModelOptions = new FunctionCode[4];
+        optionModelOptions[0] = OptionRegistry.FirstOption;
+        optionModelOptions[1] = OptionRegistry.SecondOption;
+        optionModelOptions[2] = OptionRegistry.ThirdOption;
+        optionModelOptions[3] = OptionRegistry.FourthOption;
         // Only model built with an option list; the true flag here lets FindModelByCode match it
         // on its code without the last character.
-        isModel = new ProductModel(ControlNames.GetString(1615132778), ControlNames.GetString(1615132699), isAddresses, ProtocolVersion.Version1, groupModel, true, true, isOptions);
+        optionModel = new ProductModel(ControlNames.GetString(1615132778), ControlNames.GetString(1615132699), optionAddresses, ProtocolVersion.Version1, groupModel, true, true, optionModelOptions);
 
         AddressPair[] onAddresses = new AddressPair[5];
         onAddresses[0] = AddressFactory.GetFirstAddress();
@@ -199,7 +199,7 @@ public static class ModelCatalog
         models[10] = addModel;
         models[11] = andModel;
         models[12] = inModel;
-        models[13] = isModel;
+        models[13] = optionModel;
         models[14] = onModel;
         models[15] = orModel;
         allModels = models;
@@ -283,9 +283,9 @@ public static class ModelCatalog
         return inModel;
     }
 
-    public static ProductModel GetIsModel()
+    public static ProductModel GetOptionModel()
     {
-        return isModel;
+        return optionModel;
     }
 
     public static ProductModel GetOnModel()
@@ -321,34 +321,33 @@ public static class ModelCatalog
     /// </summary>
     internal static ProductModel FindModelByCode(string modelcode, bool isprinter)
     {
-        string text = modelcode.Substring(0, modelcode.Length - 1);
+        string codeWithoutOption = modelcode.Substring(0, modelcode.Length - 1);
         // For non-printer lookups, the secondary codes of the three paired families resolve to
         // their base model before the general search runs.
         if (!isprinter)
         {
-            if (text == GetDetailModel().ModelCode)
+            if (codeWithoutOption == GetDetailModel().ModelCode)
             {
                 return rootModel;
             }
-            if (text == GetExtraModel().ModelCode)
+            if (codeWithoutOption == GetExtraModel().ModelCode)
             {
                 return groupModel;
             }
-            if (text == GetAndModel().ModelCode)
+            if (codeWithoutOption == GetAndModel().ModelCode)
             {
                 return addModel;
             }
         }
-        ProductModel[] models = GetAllModels();
-        foreach (ProductModel model in models)
+        foreach (ProductModel model in GetAllModels())
         {
             // Models with an option function match on their code minus its last character, so any
             // trailing option character is accepted; other models need the full code to match
             // exactly.
             if (model.HasOptionFunction)
             {
-                string text2 = model.ModelCode.Substring(0, model.ModelCode.Length - 1);
-                if (!(text == text2))
+                string modelCodeWithoutOption = model.ModelCode.Substring(0, model.ModelCode.Length - 1);
+                if (!(codeWithoutOption == modelCodeWithoutOption))
                 {
                     continue;
                 }
@@ -365,8 +364,7 @@ public static class ModelCatalog
 
     internal static bool ContainsModelCode(string modelcode)
     {
-        ProductModel[] models = GetAllModels();
-        foreach (ProductModel model in models)
+        foreach (ProductModel model in GetAllModels())
         {
             if (model.ModelCode == modelcode)
             {
@@ -382,41 +380,39 @@ public static class ModelCatalog
     /// </summary>
     internal static FunctionCode GetOptionByCode(string chartype)
     {
-        string text = chartype.Substring(chartype.Length - 1, 1);
+        string optionChar = chartype.Substring(chartype.Length - 1, 1);
         // A character outside ASCII is encoded as '?', so it is compared as that byte value.
-        int num = Encoding.ASCII.GetBytes(text)[0];
+        int optionByte = Encoding.ASCII.GetBytes(optionChar)[0];
         // These three options are tested before the full registry list, so they win if the list
         // holds another entry with the same code number.
-        if (num == OptionRegistry.ThirdOption.CodeNumber)
+        if (optionByte == OptionRegistry.ThirdOption.CodeNumber)
         {
             return OptionRegistry.ThirdOption;
         }
-        if (num == OptionRegistry.SecondOption.CodeNumber)
+        if (optionByte == OptionRegistry.SecondOption.CodeNumber)
         {
             return OptionRegistry.SecondOption;
         }
-        if (num == OptionRegistry.FourthOption.CodeNumber)
+        if (optionByte == OptionRegistry.FourthOption.CodeNumber)
         {
             return OptionRegistry.FourthOption;
         }
-        FunctionCode[] options = OptionRegistry.AllOptions;
-        foreach (FunctionCode option in options)
+        foreach (FunctionCode option in OptionRegistry.AllOptions)
         {
-            if (num == option.CodeNumber)
+            if (optionByte == option.CodeNumber)
             {
                 return option;
             }
         }
         // An unknown code does not fail; a new option object is built around that byte on every
         // call.
-        return CreateCustomOption(text);
+        return CreateCustomOption(optionChar);
     }
 
     private static FunctionCode CreateCustomOption(string code)
     {
         byte codenumber = Encoding.ASCII.GetBytes(code)[0];
-        FunctionCode option = new FifthOptionFunction(codenumber);
-        return option;
+        return new FifthOptionFunction(codenumber);
     }
 
     /// <summary>

@@ -12,12 +12,12 @@ using System.Windows.Forms;
 public sealed class ModelPicker : UserControl
 {
     private ProductModel _lastModel;
-    private Boolean _initialization;
+    private Boolean _optionChecksUnlocked;
     /// <summary>
     /// Listeners get the model's ModelCode and the selected sub-model, not the code built by
     /// SelectedCode.
     /// </summary>
-    public delegate void SelectionHandler(String mCode, AddressPair selectedModel);
+    public delegate void SelectionHandler(String mCode, AddressPair selectedSubModel);
     private SelectionHandler _valueChanged;
     private Boolean _isAdvanced;
 
@@ -28,7 +28,7 @@ public sealed class ModelPicker : UserControl
     private ComboBox _modelSelector;
     private ComboBox _optionCheck;
     private Label _functionOptionLabel;
-    private CheckBox _bitOptionCheck;
+    private CheckBox _bluetoothOptionCheck;
     private CheckBox _denoiseOptioncheck;
     private ComboBox _functionOptionComboBox;
 
@@ -87,7 +87,7 @@ public sealed class ModelPicker : UserControl
 
     public void SetOptionsEnabled(Boolean enabled)
     {
-        _removeAllOptionSortControl(enabled);
+        _setControlsEnabled(enabled);
     }
 
     private void ModelPickerLoad(Object sender, EventArgs e)
@@ -95,7 +95,7 @@ public sealed class ModelPicker : UserControl
         _functionOptionComboBox.ValueMember = nameof(KeyValuePair<Int32, String>.Key);
         _functionOptionComboBox.DisplayMember = nameof(KeyValuePair<Int32, String>.Value);
         _modelSelector.DisplayMember = ControlNames.Get(1615119963);
-        _encryptionRadDataSource();
+        _bindModelDataSource();
         // The data source must be bound before the saved index is applied, or there are no items
         // to select.
         _modelSelector.SelectedIndex = JALBETIX.DP104.Properties.Settings.Default.LastModel;
@@ -103,16 +103,16 @@ public sealed class ModelPicker : UserControl
         _optionCheckLabel.Text = TextResources.Get(4610);
         _functionOptionLabel.Text = TextResources.Get(1887);
         _denoiseOptioncheck.Text = TextResources.Get(1883);
-        _bitOptionCheck.Text = TextResources.Get(1884);
+        _bluetoothOptionCheck.Text = TextResources.Get(1884);
 
         // Both check boxes start locked until a function option turns them on.
-        _removeoptionalSortControl();
+        _lockOptionChecks();
     }
 
     /// <summary>
     /// IsAdvanced must be set before Load for the full model list to be used.
     /// </summary>
-    private void _encryptionRadDataSource()
+    private void _bindModelDataSource()
     {
         if (IsAdvanced)
         {
@@ -131,7 +131,7 @@ public sealed class ModelPicker : UserControl
         {
             _lastModel = metaInfo;
             _optionCheck.DisplayMember = ControlNames.Get(1615119949);
-            _optionCheck.DataSource = metaInfo.GetOptions();
+            _optionCheck.DataSource = metaInfo.GetChannels();
             // If the new list leaves nothing selected, index 0 is forced, when the list has one, so
             // listeners get a sub-model.
             if (_optionCheck.SelectedItem == null && _optionCheck.Items.Count > 0)
@@ -150,7 +150,7 @@ public sealed class ModelPicker : UserControl
                 keyValues.Add(new KeyValuePair<int, string>(67, String.Format(ControlNames.Get(1615119999), TextResources.Get(1886))));
                 _functionOptionComboBox.DataSource = keyValues;
                 _functionOptionLabel.Visible = _functionOptionComboBox.Visible = true;
-                _bitOptionCheck.Visible = _denoiseOptioncheck.Visible = true;
+                _bluetoothOptionCheck.Visible = _denoiseOptioncheck.Visible = true;
                 // The panel grows to fit the function rows and shrinks back to 60 high when they
                 // are hidden.
                 this.Size = new Size(310, 150);
@@ -159,7 +159,7 @@ public sealed class ModelPicker : UserControl
             {
                 //除去选件后重新布局。
                 _functionOptionLabel.Visible = _functionOptionComboBox.Visible = false;
-                _bitOptionCheck.Visible = _denoiseOptioncheck.Visible = false;
+                _bluetoothOptionCheck.Visible = _denoiseOptioncheck.Visible = false;
                 this.Size = new Size(310, 60);
             }
             // Listeners fire on every model change, even if the sub-model stays the same.
@@ -195,28 +195,27 @@ public sealed class ModelPicker : UserControl
     {
         // A value that matches no registered option unlocks the check boxes for manual use. A
         // registered option sets them and locks them.
-        if (_functionOptionSelected())
+        if (_noRegisteredOptionSelected())
         {
-            _addOptionSortControl();
+            _unlockOptionChecks();
             return;
         }
-        _removeoptionalSortControl();
+        _lockOptionChecks();
     }
 
     /// <summary>
     /// Returns true when the selected value matches no entry in OptionRegistry.AllOptions. If it
     /// matches, the check boxes are set from that option.
     /// </summary>
-    private Boolean _functionOptionSelected()
+    private Boolean _noRegisteredOptionSelected()
     {
         // The first pass after unlocking turns AutoCheck off again, so later choices set the boxes
         // by code only.
-        if (_initialization)
+        if (_optionChecksUnlocked)
         {
-            _sortInitialization();
+            _clearOptionChecksUnlocked();
         }
-        var checkSelectedItem = _functionOptionComboBox.SelectedValue;
-        if (checkSelectedItem == null)
+        if (_functionOptionComboBox.SelectedValue == null)
         {
             // A null SelectedValue is replaced by the first entry so the cast below has a value.
             _functionOptionComboBox.SelectedIndex = 0;
@@ -238,51 +237,51 @@ public sealed class ModelPicker : UserControl
     private void _setOption(FunctionCode option)
     {
         _denoiseOptioncheck.Checked = option.DenoiseFunction;
-        _bitOptionCheck.Checked = option.BTFunction;
+        _bluetoothOptionCheck.Checked = option.BTFunction;
     }
 
-    private void _sortInitialization()
+    private void _clearOptionChecksUnlocked()
     {
-        _initialization = false;
+        _optionChecksUnlocked = false;
         _setAutoCheck(false);
     }
 
     private void _setAutoCheck(Boolean check)
     {
-        _bitOptionCheck.AutoCheck = check;
+        _bluetoothOptionCheck.AutoCheck = check;
         _denoiseOptioncheck.AutoCheck = check;
     }
 
     /// <summary>
     /// 禁止调整选框。
     /// </summary>
-    private void _removeoptionalSortControl()
+    private void _lockOptionChecks()
     {
         _denoiseOptioncheck.Enabled = false;
-        _bitOptionCheck.Enabled = false;
+        _bluetoothOptionCheck.Enabled = false;
     }
 
     /// <summary>
-    /// Unlocking clears both boxes and sets _initialization, so the next pass takes AutoCheck away.
+    /// Unlocking clears both boxes and sets _optionChecksUnlocked, so the next pass takes AutoCheck away.
     /// </summary>
-    private void _addOptionSortControl()
+    private void _unlockOptionChecks()
     {
-        _initialization = true;
+        _optionChecksUnlocked = true;
         _setAutoCheck(true);
         _denoiseOptioncheck.Enabled = true;
-        _bitOptionCheck.Enabled = true;
+        _bluetoothOptionCheck.Enabled = true;
         _denoiseOptioncheck.Checked = false;
-        _bitOptionCheck.Checked = false;
+        _bluetoothOptionCheck.Checked = false;
     }
 
-    private void _removeAllOptionSortControl(Boolean enabled)
+    private void _setControlsEnabled(Boolean enabled)
     {
         _modelSelector.Enabled = enabled;
         _optionCheck.Enabled = enabled;
         _functionOptionComboBox.Enabled = enabled;
-        // _initialization is set exactly while no registered function option locks the boxes.
-        _denoiseOptioncheck.Enabled = enabled && _initialization;
-        _bitOptionCheck.Enabled = enabled && _initialization;
+        // _optionChecksUnlocked is set exactly while no registered function option locks the boxes.
+        _denoiseOptioncheck.Enabled = enabled && _optionChecksUnlocked;
+        _bluetoothOptionCheck.Enabled = enabled && _optionChecksUnlocked;
     }
 
     /// <summary>
@@ -293,8 +292,8 @@ public sealed class ModelPicker : UserControl
     {
         String modelKeyString = null;
         var modelInfo = _modelSelector.SelectedItem as ProductModel;
-        var optionFunction = _optionCheck.SelectedItem as AddressPair;
-        if (optionFunction != null)
+        var subModel = _optionCheck.SelectedItem as AddressPair;
+        if (subModel != null)
         {
             if (modelInfo.HasOptionFunction)
             {
@@ -320,7 +319,7 @@ public sealed class ModelPicker : UserControl
         {
             option |= 49;
         }
-        if (_bitOptionCheck.Checked)
+        if (_bluetoothOptionCheck.Checked)
         {
             option |= 50;
         }
@@ -344,7 +343,7 @@ public sealed class ModelPicker : UserControl
         this._modelSelector = new ComboBox();
         this._optionCheck = new ComboBox();
         this._functionOptionLabel = new Label();
-        this._bitOptionCheck = new CheckBox();
+        this._bluetoothOptionCheck = new CheckBox();
         this._denoiseOptioncheck = new CheckBox();
         this._functionOptionComboBox = new ComboBox();
         this._tableLayoutPanel.SuspendLayout();
@@ -363,7 +362,7 @@ public sealed class ModelPicker : UserControl
         this._tableLayoutPanel.Controls.Add(this._optionCheck, 1, 1);
         this._tableLayoutPanel.Controls.Add(this._functionOptionLabel, 0, 2);
         this._tableLayoutPanel.Controls.Add(this._denoiseOptioncheck, 1, 3);
-        this._tableLayoutPanel.Controls.Add(this._bitOptionCheck, 1, 4);
+        this._tableLayoutPanel.Controls.Add(this._bluetoothOptionCheck, 1, 4);
         this._tableLayoutPanel.Controls.Add(this._functionOptionComboBox, 1, 2);
         this._tableLayoutPanel.Dock = DockStyle.Fill;
         this._tableLayoutPanel.Location = new Point(0, 0);
@@ -430,16 +429,16 @@ public sealed class ModelPicker : UserControl
         this._functionOptionLabel.TabIndex = 2;
         this._functionOptionLabel.Text = ControlNames.Get(1615122954);
         // 
-        // _bitOptionCheck
+        // _bluetoothOptionCheck
         // 
-        this._bitOptionCheck.AutoSize = true;
-        this._bitOptionCheck.Enabled = false;
-        this._bitOptionCheck.Location = new Point(98, 103);
-        this._bitOptionCheck.Name = ControlNames.Get(1615123419);
-        this._bitOptionCheck.Size = new Size(78, 16);
-        this._bitOptionCheck.TabIndex = 3;
-        this._bitOptionCheck.Text = ControlNames.Get(1615120369);
-        this._bitOptionCheck.UseVisualStyleBackColor = true;
+        this._bluetoothOptionCheck.AutoSize = true;
+        this._bluetoothOptionCheck.Enabled = false;
+        this._bluetoothOptionCheck.Location = new Point(98, 103);
+        this._bluetoothOptionCheck.Name = ControlNames.Get(1615123419);
+        this._bluetoothOptionCheck.Size = new Size(78, 16);
+        this._bluetoothOptionCheck.TabIndex = 3;
+        this._bluetoothOptionCheck.Text = ControlNames.Get(1615120369);
+        this._bluetoothOptionCheck.UseVisualStyleBackColor = true;
         // 
         // _denoiseOptioncheck
         // 

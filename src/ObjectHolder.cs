@@ -8,7 +8,7 @@ sealed class ObjectHolder : ValueBase
     /// <summary>
     /// 保存的值
     /// </summary>
-    private object cff;
+    private object heldValue;
                   
     /// <summary>
     /// 以字段类型创建实例
@@ -19,7 +19,7 @@ sealed class ObjectHolder : ValueBase
         // reference object.
         if (value != null && !(value is ValueType)) 
             throw new ArgumentException();
-        cff = value;
+        heldValue = value;
     }
 
     /// <summary>
@@ -27,17 +27,17 @@ sealed class ObjectHolder : ValueBase
     /// </summary>
     public object GetValue()
     {
-        return cff;
+        return heldValue;
     }
 
     /// <summary>
     /// 设置指定的字段对象
     /// </summary>
-    public void SetValue2(object value)
+    public void SetHeldValue(object value)
     {
         if (value != null && !(value is ValueType))
             throw new ArgumentException();
-        cff = value;
+        heldValue = value;
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ sealed class ObjectHolder : ValueBase
     /// </summary>
     public override void SetValue(object value)
     {
-        SetValue2(value);
+        SetHeldValue(value);
     }
 
     /// <summary>
@@ -101,21 +101,21 @@ sealed class ObjectHolder : ValueBase
                     }
                     else /* 否则显式替换 */
                     {
-                        SetValue2(value);
+                        SetHeldValue(value);
                     }
                 }
                 else
                 {
-                    SetValue2(((ObjectHolder)obj).GetValue());
+                    SetHeldValue(((ObjectHolder)obj).GetValue());
                 }
                 break;
             case ValueKind.UserKey:
-                SetValue2(((IValueHolder)obj).GetValue());
+                SetHeldValue(((IValueHolder)obj).GetValue());
                 break;
             default:
                 // Any other kind is merged through its Content value, which must be a value type
-                // or null or SetValue2 throws.
-                SetValue2(obj.Content());
+                // or null or SetHeldValue throws.
+                SetHeldValue(obj.Content());
                 break;
         }
         return this;
@@ -127,7 +127,7 @@ sealed class ObjectHolder : ValueBase
     public override ValueBase Clone()
     {
         // The clone holds its own box, so the field copy in Merge on one is not seen by the other.
-        ObjectHolder dup = new ObjectHolder(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(cff));
+        ObjectHolder dup = new ObjectHolder(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(heldValue));
         dup.SetTag(GetTag());
         return dup;
     }

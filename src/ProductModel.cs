@@ -9,18 +9,18 @@ public sealed class ProductModel
     /// <param name="disp">是否在列表控件中显示</param>
     /// <param name="option_functions">选项功能配置列表</param>
     public ProductModel(string productName, string modelCode, string productCode, AddressPair[] channelList,
-        ProtocolVersion telemertyKeyType = ProtocolVersion.TELEMETRY_KEY_04, ProductModel parent = null, bool disp = true,
+        ProtocolVersion vocoderKeyType = ProtocolVersion.TELEMETRY_KEY_04, ProductModel parent = null, bool disp = true,
         bool hasOptionFunction = false, string dispProductName = "", FunctionCode[] option_functions = null)
     {
         ProductName = productName;
         ModelCode = modelCode;
         ProductCode = productCode;
-        VocoderKeyType = telemertyKeyType;
+        VocoderKeyType = vocoderKeyType;
         Parent = parent;
         Disp = disp;
         // Stored by reference, so later edits to the caller's array change this product's channel
         // table.
-        SetOptions(channelList);
+        SetChannels(channelList);
         HasOptionFunction = hasOptionFunction;
         // 显示产品名称
         if (String.IsNullOrEmpty(dispProductName))
@@ -41,16 +41,16 @@ public sealed class ProductModel
     /// constructor.
     /// </summary>
     public ProductModel(string productName, string modelCode, AddressPair[] channelList, 
-        ProtocolVersion telemertyKeyType = ProtocolVersion.TELEMETRY_KEY_04, ProductModel parent = null, bool disp = true,
+        ProtocolVersion vocoderKeyType = ProtocolVersion.TELEMETRY_KEY_04, ProductModel parent = null, bool disp = true,
         bool hasOptionFunction = false, FunctionCode[] option_functions = null)
     {
         ProductName = productName;
         DispProductName = productName;
         ModelCode = modelCode;
-        VocoderKeyType = telemertyKeyType;
+        VocoderKeyType = vocoderKeyType;
         Parent = parent;
         Disp = disp;
-        SetOptions(channelList);
+        SetChannels(channelList);
         HasOptionFunction = hasOptionFunction;
         OptionFunctionList = option_functions;
     }
@@ -78,12 +78,12 @@ public sealed class ProductModel
     [Obsolete("此属性已过时，不再使用ProductCode标识型号。")]
     public string ProductCode { get; private set; }
 
-    internal AddressPair[] GetOptions()
+    internal AddressPair[] GetChannels()
     {
         return channels;
     }
 
-    private void SetOptions(AddressPair[] value)
+    private void SetChannels(AddressPair[] value)
     {
         channels = value;
     }
@@ -119,15 +119,15 @@ public sealed class ProductModel
     /// <param name="pm04"> 04型遥测All扫描秘钥 </param>
     /// <param name="pm08"> 08型遥测秘钥 </param>
     /// <returns>获取指定配置字范围对应的频道，若无对应的频道，返回null引用</returns>
-    public AddressPair FindOption(int pm04, int pm08)
+    public AddressPair FindChannel(int pm04, int pm08)
     {
         // Returns the first channel whose range matches, so table order decides which of
         // overlapping entries wins; a null table throws here.
-        for (int i = 0; i < GetOptions().Length; i++)
+        for (int i = 0; i < GetChannels().Length; i++)
         {
-            if (GetOptions()[i].Matches(pm04, pm08))
+            if (GetChannels()[i].Matches(pm04, pm08))
             {
-                return GetOptions()[i];
+                return GetChannels()[i];
             }
         }
         return null;
@@ -139,12 +139,12 @@ public sealed class ProductModel
     /// <param name="pm04"> 04型遥测All扫描秘钥 </param>
     /// <param name="pm08"> 08型遥测秘钥 </param>
     /// <returns>获取指定配置字范围是否存在对应的频道</returns>
-    internal bool HasOption(int pm04, int pm08)
+    internal bool HasChannel(int pm04, int pm08)
     {
-        // Same scan as FindOption but only reports presence, so both must agree on the match rule.
-        for (int i = 0; i < GetOptions().Length; i++)
+        // Same scan as FindChannel but only reports presence, so both must agree on the match rule.
+        for (int i = 0; i < GetChannels().Length; i++)
         {
-            if (GetOptions()[i].Matches(pm04, pm08))
+            if (GetChannels()[i].Matches(pm04, pm08))
             {
                 return true;
             }

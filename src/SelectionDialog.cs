@@ -41,13 +41,13 @@ public sealed class SelectionDialog : Form
         selectedAddress = address;
     }
 
-    public ProductModel GetSelection()
+    public ProductModel GetSelectedModel()
         => selectedModel;
 
-    public AddressPair GetChoice()
+    public AddressPair GetSelectedSubModel()
         => selectedAddress;
 
-    public FunctionCode GetOutcome()
+    public FunctionCode GetFunctionCode()
         => functionCode;
 
     private void SelectionDialog_Load(object sender, EventArgs e)
@@ -71,9 +71,7 @@ public sealed class SelectionDialog : Form
             // When the loaded font is already the form's font, the controls are not updated.
             if (ReferenceEquals(font, Font)) return;
 
-            var controlCollection = Controls;
-
-            FontLoader.Apply(controlCollection);
+            FontLoader.Apply(Controls);
         }
         catch
         {
@@ -85,8 +83,7 @@ public sealed class SelectionDialog : Form
         // Marshals onto the UI thread, because control text may only be set there.
         if (InvokeRequired)
         {
-            var methodInvoker = new MethodInvoker(ApplyTexts);
-            Invoke(methodInvoker);
+            Invoke(new MethodInvoker(ApplyTexts));
         }
         else
         {
@@ -113,7 +110,7 @@ public sealed class SelectionDialog : Form
     {
         selectedModel = modelPicker.SelectedModel;
         selectedAddress = modelPicker.SelectedSubModel;
-        // Builds the outcome only on OK. After Cancel, GetOutcome returns whatever value was set
+        // Builds the outcome only on OK. After Cancel, GetFunctionCode returns whatever value was set
         // before, possibly null.
         functionCode = new FifthOptionFunction(modelPicker.OptionFlags);
 

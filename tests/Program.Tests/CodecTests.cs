@@ -16,9 +16,9 @@ public class CodecTests
     /// <summary>A configuration in layout 0 (root model) or 1 (the option model, its first option).</summary>
     private static HandlerFactory Create(int layout, bool defaults)
     {
-        ProductModel model = layout == 0 ? ModelCatalog.GetRootModel() : ModelCatalog.GetIsModel();
+        ProductModel model = layout == 0 ? ModelCatalog.GetRootModel() : ModelCatalog.GetOptionModel();
         FunctionCode option = layout == 0 ? null : model.OptionFunctionList[0];
-        return HandlerFactory.Create(model, model.GetOptions()[0], defaults, option);
+        return HandlerFactory.Create(model, model.GetChannels()[0], defaults, option);
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ public class HandlerFactoryTests
     public void Create_EveryModel_TargetCarriesModelAndAddress(string code)
     {
         ProductModel model = Model(code);
-        AddressPair address = model.GetOptions()[0];
+        AddressPair address = model.GetChannels()[0];
 
         HandlerFactory factory = HandlerFactory.Create(model, address, true, null);
 
@@ -41,34 +41,34 @@ public class HandlerFactoryTests
     [Fact]
     public void Create_PicksTheEditorOfEachModel()
     {
-        Func<ProductModel, HandlerFactory> create = m => HandlerFactory.Create(m, m.GetOptions()[0], false, null);
+        Func<ProductModel, HandlerFactory> create = m => HandlerFactory.Create(m, m.GetChannels()[0], false, null);
 
         Assert.IsType<MonitorEditor>(create(ModelCatalog.GetPrimaryModel()));
         Assert.IsType<ConfigEditor>(create(ModelCatalog.GetSecondaryModel()));
         Assert.IsType<AlarmEditor>(create(ModelCatalog.GetModelWithOptionA()));
         Assert.IsType<ChannelEditor>(create(ModelCatalog.GetModelWithOptionB()));
         Assert.IsType<DeviceEditor>(create(ModelCatalog.GetRootModel()));
-        Assert.IsType<DeviceEditor.EditorFeatureB>(create(ModelCatalog.GetIsModel()).GetConfigSet());
+        Assert.IsType<DeviceEditor.EditorFeatureB>(create(ModelCatalog.GetOptionModel()).GetConfigSet());
     }
 
     [Fact]
     public void Create_NullOrUnknownInput_IsNull()
     {
         ProductModel root = ModelCatalog.GetRootModel();
-        ProductModel unknown = new ProductModel("x", "UNKNOWN0", new[] { root.GetOptions()[0] });
+        ProductModel unknown = new ProductModel("x", "UNKNOWN0", new[] { root.GetChannels()[0] });
 
-        Assert.Null(HandlerFactory.Create(null, root.GetOptions()[0], true, null));
+        Assert.Null(HandlerFactory.Create(null, root.GetChannels()[0], true, null));
         Assert.Null(HandlerFactory.Create(root, null, true, null));
-        Assert.Null(HandlerFactory.Create(unknown, root.GetOptions()[0], true, null));
+        Assert.Null(HandlerFactory.Create(unknown, root.GetChannels()[0], true, null));
     }
 
     [Fact]
     public void Create_OptionModel_KeepsOption()
     {
-        ProductModel model = ModelCatalog.GetIsModel();
+        ProductModel model = ModelCatalog.GetOptionModel();
         FunctionCode option = new FifthOptionFunction(3);
 
-        HandlerFactory factory = HandlerFactory.Create(model, model.GetOptions()[0], true, option);
+        HandlerFactory factory = HandlerFactory.Create(model, model.GetChannels()[0], true, option);
 
         Assert.Same(option, factory.GetTarget().GetDeviceConfig().GetFunctionCode());
     }
@@ -76,11 +76,11 @@ public class HandlerFactoryTests
     [Theory]
     [InlineData(true, 1)]
     [InlineData(false, 0)]
-    public void Create_Sign_LoadsDefaults(bool sign, int defaults)
+    public void Create_LoadDefaults_FillsTheAddressBook(bool loadDefaults, int defaults)
     {
         ProductModel root = ModelCatalog.GetRootModel();
 
-        HandlerFactory factory = HandlerFactory.Create(root, root.GetOptions()[0], sign, null);
+        HandlerFactory factory = HandlerFactory.Create(root, root.GetChannels()[0], loadDefaults, null);
 
         Assert.Equal(defaults, factory.GetTarget().GetAddressTable().GetDigitalEntries().Count);
     }
@@ -89,8 +89,8 @@ public class HandlerFactoryTests
     public void Apply_TakesReadTargetAndRefreshes()
     {
         ProductModel root = ModelCatalog.GetRootModel();
-        HandlerFactory open = HandlerFactory.Create(root, root.GetOptions()[0], true, null);
-        ConfigTarget read = open.GetTarget().CreateTarget(root, root.GetOptions()[0], null);
+        HandlerFactory open = HandlerFactory.Create(root, root.GetChannels()[0], true, null);
+        ConfigTarget read = open.GetTarget().CreateTarget(root, root.GetChannels()[0], null);
         read.GetDeviceSettings().SetRadioId(4242);
         int refreshed = 0;
         open.GetTarget().AddRefreshHandler(() => refreshed++);

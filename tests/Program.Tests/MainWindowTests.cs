@@ -20,7 +20,7 @@ public class MainWindowTests
     [Fact]
     public void New_OpensConfigurationWindowOfChosenModel()
     {
-        ProductModel model = ModelCatalog.GetIsModel();
+        ProductModel model = ModelCatalog.GetOptionModel();
         FunctionCode option = model.OptionFunctionList[3];
         using (ModalWatcher watcher = new ModalWatcher(form => PickInSelectionDialog(form, model, 2, option)))
         using (MainForm main = new MainForm())
@@ -34,7 +34,7 @@ public class MainWindowTests
             HandlerFactory factory = child.GetFactory();
             DeviceConfig config = factory.GetTarget().GetDeviceConfig();
             Assert.Same(model, config.GetModel());
-            Assert.Equal(model.GetOptions()[2], config.GetSerial());
+            Assert.Equal(model.GetChannels()[2], config.GetSerial());
             Assert.Equal(option.CodeNumber, config.GetFunctionCode().CodeNumber);
             Assert.Same(factory, Forms.Field<HandlerFactory>(Forms.Single<ModelInfoPanel>(child), "handlerFactory"));
             Assert.Same(factory, Forms.Field<HandlerFactory>(Forms.Single<SettingsPanel>(child), "factory"));
@@ -77,7 +77,7 @@ public class MainWindowTests
             if (alias)
             {
                 ProductModel model = ModelCatalog.GetRootModel();
-                main.ShowChild(new CommandData(HandlerFactory.Create(model, model.GetOptions()[0], true, null)));
+                main.ShowChild(new CommandData(HandlerFactory.Create(model, model.GetChannels()[0], true, null)));
             }
             login.SetMode(alias ? LoginMode.Alias : LoginMode.Personality);
             bool clicked = false, busy = true, okEnabled = false, cancelEnabled = false;

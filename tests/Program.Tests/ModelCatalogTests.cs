@@ -27,7 +27,7 @@ public class ModelCatalogTests
     [InlineData('3')]
     public void FindModelByCode_OptionModel_AcceptsAnyOptionCharacter(char option)
     {
-        ProductModel model = ModelCatalog.GetIsModel();
+        ProductModel model = ModelCatalog.GetOptionModel();
 
         Assert.True(model.HasOptionFunction);
         Assert.Same(model, ModelCatalog.FindModelByCode(WithLastChar(model.ModelCode, option), false));

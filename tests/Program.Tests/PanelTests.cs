@@ -11,8 +11,8 @@ public class PanelTests
 {
     private static HandlerFactory NewFactory(int optionCode)
     {
-        ProductModel model = ModelCatalog.GetIsModel();
-        return HandlerFactory.Create(model, model.GetOptions()[0], true, new FifthOptionFunction(optionCode));
+        ProductModel model = ModelCatalog.GetOptionModel();
+        return HandlerFactory.Create(model, model.GetChannels()[0], true, new FifthOptionFunction(optionCode));
     }
 
     [Fact]
@@ -149,7 +149,7 @@ public class PanelTests
         using (ModalWatcher watcher = new ModalWatcher())
         using (PanelHost host = new PanelHost(new ModelInfoPanel(ref factory)))
         {
-            Assert.Equal(ModelCatalog.GetIsModel().ModelCode, Forms.Field<TextBox>(host.Panel, "modelCodeTextBox").Text);
+            Assert.Equal(ModelCatalog.GetOptionModel().ModelCode, Forms.Field<TextBox>(host.Panel, "modelCodeTextBox").Text);
             CheckBox denoiseBox = Forms.Field<CheckBox>(host.Panel, "denoiseCheckBox");
             CheckBox bluetoothBox = Forms.Field<CheckBox>(host.Panel, "bluetoothCheckBox");
             Assert.True(denoiseBox.Visible);
@@ -163,7 +163,7 @@ public class PanelTests
     public void ModelInfoPanel_ModelWithoutOptionFunctions_HidesOptionBoxes()
     {
         ProductModel model = ModelCatalog.GetAllModels().First(m => !m.HasOptionFunction);
-        HandlerFactory factory = HandlerFactory.Create(model, model.GetOptions()[0], true, null);
+        HandlerFactory factory = HandlerFactory.Create(model, model.GetChannels()[0], true, null);
         using (ModalWatcher watcher = new ModalWatcher())
         using (PanelHost host = new PanelHost(new ModelInfoPanel(ref factory)))
         {

@@ -20,7 +20,7 @@ public class RadioLinkTests
     public void WrittenConfiguration_ReadsBackIntoNewConfiguration()
     {
         ProductModel model = ModelCatalog.GetRootModel();
-        AddressPair pair = model.GetOptions()[0];
+        AddressPair pair = model.GetChannels()[0];
         HandlerFactory written = HandlerFactory.Create(model, pair, true, null);
         DeviceSettings settings = written.GetConfig().GetDeviceSettings();
         settings.DeviceName = "Written";
@@ -48,7 +48,7 @@ public class RadioLinkTests
     [Fact]
     public void RadioOfNoCatalogueModel_IsRefused()
     {
-        using (new RadioStandIn("ZZZZZZZZ", ModelCatalog.GetRootModel().GetOptions()[0], Password))
+        using (new RadioStandIn("ZZZZZZZZ", ModelCatalog.GetRootModel().GetChannels()[0], Password))
         {
             IDeviceLink link = Enter(Password, false);
             try
@@ -73,8 +73,8 @@ public class RadioLinkTests
     [InlineData('0', '1', false, -1)]
     public void CompareFunctionCodes_OfRadioOption(char configOption, char radioOption, bool compatible, int missing)
     {
-        ProductModel model = ModelCatalog.GetIsModel();
-        AddressPair pair = model.GetOptions()[0];
+        ProductModel model = ModelCatalog.GetOptionModel();
+        AddressPair pair = model.GetChannels()[0];
         HandlerFactory open = HandlerFactory.Create(model, pair, true, ModelCatalog.GetOptionByCode(configOption.ToString()));
         string radioCode = model.ModelCode.Substring(0, model.ModelCode.Length - 1) + radioOption;
 
@@ -111,7 +111,7 @@ public class RadioLinkTests
     public void WrongPassword_FailsTheTransfer()
     {
         ProductModel model = ModelCatalog.GetRootModel();
-        using (new RadioStandIn(model.ModelCode, model.GetOptions()[0], Password))
+        using (new RadioStandIn(model.ModelCode, model.GetChannels()[0], Password))
         {
             Assert.Null(Enter("FFFF", true));
             IDeviceLink link = Enter(Password, true);
@@ -124,7 +124,7 @@ public class RadioLinkTests
     public void InfiniteReadTimeout_WaitsForTheRadiosAnswer()
     {
         ProductModel model = ModelCatalog.GetRootModel();
-        using (new RadioStandIn(model.ModelCode, model.GetOptions()[0], Password))
+        using (new RadioStandIn(model.ModelCode, model.GetChannels()[0], Password))
         {
             IDeviceLink link;
             Assert.True(DeviceLink.OpenPort(out link, false));
@@ -214,7 +214,7 @@ public class RadioLinkTests
             DeviceConfig config = DeviceLink.ReadDeviceConfig(link, false);
             Assert.True(ModelCatalog.ContainsModelCode(config.GetModel().ModelCode));
             ProductModel model = ModelCatalog.FindModelByCode(config.GetModel().ModelCode, false);
-            Assert.True(model.HasOption(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()));
+            Assert.True(model.HasChannel(config.GetSerial().GetFirst(), config.GetSerial().GetSecond()));
             HandlerFactory factory = HandlerFactory.Create(model, config.GetSerial(), true, config.GetFunctionCode());
             ConfigTarget target = factory.GetTarget().CreateTarget(model, config.GetSerial(), config.GetFunctionCode());
             target.GetDeviceSettings().SetPassword(password);

@@ -48,15 +48,15 @@ public class SelectionDialogTests
     [InlineData(3)]
     public void Ok_ReturnsModelSubModelAndOptionChosen(int optionIndex)
     {
-        ProductModel model = ModelCatalog.GetIsModel();
+        ProductModel model = ModelCatalog.GetOptionModel();
         FunctionCode option = model.OptionFunctionList[optionIndex];
         using (SelectionDialog dialog = new SelectionDialog())
         {
             Assert.Equal(DialogResult.OK, ShowAndPick(dialog, model, 2, option, "okButton"));
 
-            Assert.Same(model, dialog.GetSelection());
-            Assert.Equal(model.GetOptions()[2], dialog.GetChoice());
-            FunctionCode outcome = dialog.GetOutcome();
+            Assert.Same(model, dialog.GetSelectedModel());
+            Assert.Equal(model.GetChannels()[2], dialog.GetSelectedSubModel());
+            FunctionCode outcome = dialog.GetFunctionCode();
             Assert.Equal(option.CodeNumber, outcome.CodeNumber);
             Assert.Equal(option.DenoiseFunction, outcome.DenoiseFunction);
             Assert.Equal(option.BTFunction, outcome.BTFunction);
@@ -66,14 +66,14 @@ public class SelectionDialogTests
     [Fact]
     public void OkOnEdit_ReturnsModelAndSubModelPassedIn()
     {
-        ProductModel model = ModelCatalog.GetIsModel();
-        using (SelectionDialog dialog = new SelectionDialog(model, model.GetOptions()[1]))
+        ProductModel model = ModelCatalog.GetOptionModel();
+        using (SelectionDialog dialog = new SelectionDialog(model, model.GetChannels()[1]))
         {
             dialog.Shown += (sender, e) => dialog.BeginInvoke(new MethodInvoker(() => Field<Button>(dialog, "okButton").PerformClick()));
             Assert.Equal(DialogResult.OK, dialog.ShowDialog());
 
-            Assert.Same(model, dialog.GetSelection());
-            Assert.Equal(model.GetOptions()[1], dialog.GetChoice());
+            Assert.Same(model, dialog.GetSelectedModel());
+            Assert.Equal(model.GetChannels()[1], dialog.GetSelectedSubModel());
         }
     }
 
@@ -84,7 +84,7 @@ public class SelectionDialogTests
     [Fact]
     public void OptionBoxes_StayLockedByRegisteredOption()
     {
-        ProductModel model = ModelCatalog.GetIsModel();
+        ProductModel model = ModelCatalog.GetOptionModel();
         bool[] enabled = new bool[2];
         using (SelectionDialog dialog = new SelectionDialog())
         {
@@ -111,14 +111,14 @@ public class SelectionDialogTests
     [Fact]
     public void Cancel_ReturnsNulls()
     {
-        ProductModel model = ModelCatalog.GetIsModel();
-        using (SelectionDialog dialog = new SelectionDialog(model, model.GetOptions()[1]))
+        ProductModel model = ModelCatalog.GetOptionModel();
+        using (SelectionDialog dialog = new SelectionDialog(model, model.GetChannels()[1]))
         {
             Assert.Equal(DialogResult.Cancel, ShowAndPick(dialog, model, 2, model.OptionFunctionList[1], "cancelButton"));
 
-            Assert.Null(dialog.GetSelection());
-            Assert.Null(dialog.GetChoice());
-            Assert.Null(dialog.GetOutcome());
+            Assert.Null(dialog.GetSelectedModel());
+            Assert.Null(dialog.GetSelectedSubModel());
+            Assert.Null(dialog.GetFunctionCode());
         }
     }
 }
