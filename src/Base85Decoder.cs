@@ -34,7 +34,7 @@ internal static class Base85Decoder
             foreach (var c in input)
             {
                 // At count 0 the value is always 0, so this writes four zero bytes.
-                if (c == 'z' && count == 0) { WriteC85Block(stream, value, 0); continue; }
+                if (c == 'z' && count == 0) { WriteBlock(stream, value, 0); continue; }
                 if (c < '!' || c > 'u')
                 { throw new Exception(); }
 
@@ -43,7 +43,7 @@ internal static class Base85Decoder
 
                 if (count != 5) { continue; }
 
-                WriteC85Block(stream, value, 0);
+                WriteBlock(stream, value, 0);
                 count = 0;
                 value = 0;
             }
@@ -56,7 +56,7 @@ internal static class Base85Decoder
                 // places and yields n - 1 bytes. For example, 3 characters give 2 bytes.
                 for (var i = count; i < 5; i++)
                 { value = checked(value + 84u * powers[i]); }
-                WriteC85Block(stream, value, 5 - count);
+                WriteBlock(stream, value, 5 - count);
             }
 
             return stream.ToArray();
@@ -64,17 +64,17 @@ internal static class Base85Decoder
     }
 
     /// <summary>
-    /// The bytes argument is how many trailing bytes to drop. With 0, 1, 2 or 3 it writes 4, 3, 2
+    /// The dropCount argument is how many trailing bytes to drop. With 0, 1, 2 or 3 it writes 4, 3, 2
     /// or 1 bytes, high byte first.
     /// </summary>
-    static void WriteC85Block(Stream output, uint value, int bytes)
+    static void WriteBlock(Stream output, uint value, int dropCount)
     {
         output.WriteByte((byte)(value >> 24));
-        if (bytes == 3) { return; }
+        if (dropCount == 3) { return; }
         output.WriteByte((byte)((value >> 16) & 0xFF));
-        if (bytes == 2) { return; }
+        if (dropCount == 2) { return; }
         output.WriteByte((byte)((value >> 8) & 0xFF));
-        if (bytes == 1) { return; }
+        if (dropCount == 1) { return; }
         output.WriteByte((byte)(value & 0xFF));
     }
     #endregion

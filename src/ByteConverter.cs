@@ -11,7 +11,7 @@ using System.Text;
 internal static class ByteConverter
 {
     /// <summary>The 2-byte length field of a frame.</summary>
-    public static byte[] GetHexByte(ushort value)
+    public static byte[] GetUInt16Bytes(ushort value)
     {
         return GetBytes(value, 2);
     }

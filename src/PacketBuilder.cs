@@ -18,21 +18,21 @@ internal static class PacketBuilder
     }
 
     /// <summary>
-    /// commandlen is written into bytes 2 and 3 and need not equal opdata's length; values above
+    /// itemCount is written into bytes 2 and 3 and need not equal opdata's length; values above
     /// 65535 are cut down by the ushort cast. Null opdata falls back to a bare header.
     /// </summary>
-    public static byte[] BuildPayloadPacket(ConfigSection section, byte opcode, byte[] opdata, int commandlen)
+    public static byte[] BuildPayloadPacket(ConfigSection section, byte layoutCode, byte[] opdata, int itemCount)
     {
         byte[] result;
         if (opdata != null)
         {
-            // Assumes GetHexByte returns exactly two bytes, since opdata is copied in at offset 4
+            // Assumes GetUInt16Bytes returns exactly two bytes, since opdata is copied in at offset 4
             // right after it.
-            byte[] command = ByteConverter.GetHexByte((ushort)commandlen);
+            byte[] countBytes = ByteConverter.GetUInt16Bytes((ushort)itemCount);
             result = new byte[opdata.Length + 4];
             result[0] = (byte)section;
-            result[1] = opcode;
-            command.CopyTo(result, 2);
+            result[1] = layoutCode;
+            countBytes.CopyTo(result, 2);
             opdata.CopyTo(result, 4);
         }
         else
@@ -65,7 +65,7 @@ internal static class PacketBuilder
         byte[] result;
         if (opdata != null)
         {
-            byte[] bytes = ByteConverter.GetHexByte((ushort)opdata.Length);
+            byte[] bytes = ByteConverter.GetUInt16Bytes((ushort)opdata.Length);
             result = new byte[opdata.Length + 6];
             result[0] = ProtocolCodes.GetStartByte();
             result[1] = code;

@@ -80,10 +80,10 @@ internal sealed class XorStream : Stream
     /// The mask is the low byte of key OR position. For example key 0x10 at position 3 gives 0x13;
     /// since key bits stay set, the mask never drops below the key's low byte.
     /// </summary>
-    private byte Transform(byte buffer, long v)
+    private byte Transform(byte value, long position)
     {
-        byte b = (byte)((long)(uint)key | v);
-        return (byte)(buffer ^ b);
+        byte mask = (byte)((long)(uint)key | position);
+        return (byte)(value ^ mask);
     }
 
     public override void Write(byte[] buffer, int offset, int count)
@@ -104,14 +104,14 @@ internal sealed class XorStream : Stream
     {
         // The position is taken before the read because reading moves it forward; only the bytes
         // actually read are transformed and copied into buffer.
-        long num = Position;
+        long position = Position;
         byte[] array = new byte[count];
-        int num2 = GetInnerStream().Read(array, 0, count);
-        for (int i = 0; i < num2; i++)
+        int bytesRead = GetInnerStream().Read(array, 0, count);
+        for (int i = 0; i < bytesRead; i++)
         {
-            buffer[i + offset] = Transform(array[i], num + i);
+            buffer[i + offset] = Transform(array[i], position + i);
         }
-        return num2;
+        return bytesRead;
     }
 
     public override long Seek(long offset, SeekOrigin origin)

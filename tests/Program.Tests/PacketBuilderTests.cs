@@ -41,11 +41,11 @@ public class PacketBuilderTests
     [InlineData(1, 1)]
     [InlineData(7, 7)]
     [InlineData(65537, 1)]
-    public void BuildPayloadPacket_WritesCommandLengthNotDataLength(int commandlen, int expected)
+    public void BuildPayloadPacket_WritesItemCountNotDataLength(int itemCount, int expected)
     {
         byte[] data = { 9, 8, 7 };
 
-        byte[] packet = PacketBuilder.BuildPayloadPacket(ConfigSection.Channel, 0x21, data, commandlen);
+        byte[] packet = PacketBuilder.BuildPayloadPacket(ConfigSection.Channel, 0x21, data, itemCount);
 
         Assert.Equal(data.Length + 4, packet.Length);
         Assert.Equal((byte)ConfigSection.Channel, packet[0]);
