@@ -1,9 +1,9 @@
 using JALBETIX.DP104.BaseClass.Datas;
 
 /// <summary>
-/// One channel (measurement point) record of 63 bytes (62 in the compact layout). PacketDecoder
-/// sets it through point names and ProtocolEncoder reads it through channel names; each pair below
-/// shares one field, paired by byte and bit. Index, the 1-based slot in its block, and
+/// One channel record of 63 bytes (62 in the compact layout). PacketDecoder sets it through
+/// properties and ProtocolEncoder reads it through getters; each pair below shares one field,
+/// paired by byte and bit. Index, the 1-based slot in its block, and
 /// AlarmSourceId, whose bytes 26-27 the encoder fills with the encode tone again, are kept in
 /// memory only.
 /// </summary>
@@ -86,149 +86,149 @@ internal class ChannelEntry
     public int GetChannelKind() { return (int)signalType; }
 
     /// <summary>Bytes 3-6 and 7-10, in MHz.</summary>
-    public decimal MinValue { set { rxFrequency = value; } }
+    public decimal RxFrequency { set { rxFrequency = value; } }
 
     public decimal GetRxFrequency() { return rxFrequency; }
 
-    public decimal MaxValue { set { txFrequency = value; } }
+    public decimal TxFrequency { set { txFrequency = value; } }
 
     public decimal GetTxFrequency() { return txFrequency; }
 
     /// <summary>Byte 11.</summary>
-    public int Precision { set { powerLevel = value; } }
+    public int PowerLevel { set { powerLevel = value; } }
 
     public int GetPowerLevel() { return powerLevel; }
 
     /// <summary>Byte 12.</summary>
-    public int SwitchType { set { colorCode = value; } }
+    public int ColorCode { set { colorCode = value; } }
 
     public int GetColorCode() { return colorCode; }
 
     /// <summary>Byte 13 bit 0, and byte 20 bit 7 in the analog flags.</summary>
-    public bool CallOnChange { set { rxOnly = value; } }
+    public bool RxOnly { set { rxOnly = value; } }
 
     public bool IsRxOnly() { return rxOnly; }
 
     /// <summary>Byte 13 bits 1 to 7.</summary>
-    public int SwitchLevel { set { timeSlot = value; } }
+    public int TimeSlot { set { timeSlot = value; } }
 
     public int GetTimeSlot() { return timeSlot; }
 
-    public bool IfOpenCall { set { privateCallConfirmed = value; } }
+    public bool PrivateCallConfirmed { set { privateCallConfirmed = value; } }
 
     public bool IsPrivateCallConfirmed() { return privateCallConfirmed; }
 
-    public bool IfCloseCall { set { dataConfirmed = value; } }
+    public bool DataConfirmed { set { dataConfirmed = value; } }
 
     public bool IsDataConfirmed() { return dataConfirmed; }
 
-    public bool IfChangeCall { set { emergencyAlarm = value; } }
+    public bool EmergencyAlarmEnabled { set { emergencyAlarm = value; } }
 
     public bool IsEmergencyAlarmEnabled() { return emergencyAlarm; }
 
     /// <summary>Bit 5 in the 63-byte layouts.</summary>
-    public bool IfSmsCall { set { directMode = value; } }
+    public bool DirectModeEnabled { set { directMode = value; } }
 
     public bool IsDirectModeEnabled() { return directMode; }
 
     /// <summary>Bit 5 in the compact layout.</summary>
-    public int SwitchPolarity { set { encryptionMode = value; } }
+    public int EncryptionMode { set { encryptionMode = value; } }
 
     public int GetEncryptionMode() { return encryptionMode; }
 
-    public int SwitchMode { set { admitCriteria = value; } }
+    public int AdmitCriteria { set { admitCriteria = value; } }
 
     public int GetAdmitCriteria() { return admitCriteria; }
 
     /// <summary>Bytes 14, 15 and 16-17.</summary>
-    public int AlarmDelaySecs { set { scanListIndex = value; } }
+    public int ScanListIndex { set { scanListIndex = value; } }
 
     public int GetScanListIndex() { return scanListIndex; }
 
-    public int RestoreDelaySecs { set { receiveListIndex = value; } }
+    public int ReceiveListIndex { set { receiveListIndex = value; } }
 
     public int GetReceiveListIndex() { return receiveListIndex; }
 
-    public int LinkedPointId { set { contactId = value; } }
+    public int ContactId { set { contactId = value; } }
 
     public int GetContactId() { return contactId; }
 
     /// <summary>Byte 18 bit 0 in the 63-byte layouts.</summary>
-    public bool IfRestoreCall { set { dualSlot = value; } }
+    public bool DualSlotEnabled { set { dualSlot = value; } }
 
     public bool IsDualSlotEnabled() { return dualSlot; }
 
     /// <summary>Byte 18 bit 0 in the compact layout.</summary>
-    public bool IfRestoreAlarm { set { timeoutEnabled = value; } }
+    public bool TimeoutEnabled { set { timeoutEnabled = value; } }
 
     public bool IsTimeoutEnabled() { return timeoutEnabled; }
 
     /// <summary>Byte 18 bit 1.</summary>
-    public bool IfInverted { set { encryption = value; } }
+    public bool EncryptionEnabled { set { encryption = value; } }
 
     public bool IsEncryptionEnabled() { return encryption; }
 
     /// <summary>Byte 19, two bits each.</summary>
-    public int OpenCallMode { set { emergencyMode = value; } }
+    public int EmergencyMode { set { emergencyMode = value; } }
 
     public int GetEmergencyMode() { return emergencyMode; }
 
-    public int CloseCallMode { set { privacyMode = value; } }
+    public int PrivacyMode { set { privacyMode = value; } }
 
     public int GetPrivacyMode() { return privacyMode; }
 
-    public int ChangeCallMode { set { slotMode = value; } }
+    public int SlotMode { set { slotMode = value; } }
 
     public int GetSlotMode() { return slotMode; }
 
-    public int RestoreCallMode { set { interruptMode = value; } }
+    public int InterruptMode { set { interruptMode = value; } }
 
     public int GetInterruptMode() { return interruptMode; }
 
     /// <summary>Byte 20 bits 0 to 6.</summary>
-    public int AnalogSignalType { set { bandwidth = value; } }
+    public int Bandwidth { set { bandwidth = value; } }
 
     public int GetBandwidth() { return bandwidth; }
 
-    public bool AnalogSignalNa { set { compander = value; } }
+    public bool CompanderEnabled { set { compander = value; } }
 
     public bool IsCompanderEnabled() { return compander; }
 
-    public int AnalogSignalNb { set { squelchMode = value; } }
+    public int SquelchMode { set { squelchMode = value; } }
 
     public int GetSquelchMode() { return squelchMode; }
 
-    public int AddCallType { set { scrambleMode = value; } }
+    public int ScrambleMode { set { scrambleMode = value; } }
 
     public int GetScrambleMode() { return scrambleMode; }
 
-    public bool IfAlarmCall { set { busyLock = value; } }
+    public bool BusyLockEnabled { set { busyLock = value; } }
 
     public bool IsBusyLockEnabled() { return busyLock; }
 
-    public bool IfWarnCall { set { talkaround = value; } }
+    public bool TalkaroundEnabled { set { talkaround = value; } }
 
     public bool IsTalkaroundEnabled() { return talkaround; }
 
     /// <summary>Byte 21.</summary>
-    public bool IfOneInterrupt { set { reverse = value; } }
+    public bool ReverseEnabled { set { reverse = value; } }
 
     public bool IsReverseEnabled() { return reverse; }
 
-    public int ScaleCoefficient { set { tailMode = value; } }
+    public int TailMode { set { tailMode = value; } }
 
     public int GetTailMode() { return tailMode; }
 
-    public int ResetScaleMode { set { signalingMode = value; } }
+    public int SignalingMode { set { signalingMode = value; } }
 
     public int GetSignalingMode() { return signalingMode; }
 
     /// <summary>Bytes 22-23 and 24-25.</summary>
-    public string DeltaValueVariation { set { decodeTone = value; } }
+    public string DecodeTone { set { decodeTone = value; } }
 
     public string GetDecodeTone() { return decodeTone; }
 
-    public string ModelPowerAlarmVoltage { set { encodeTone = value; } }
+    public string EncodeTone { set { encodeTone = value; } }
 
     public string GetEncodeTone() { return encodeTone; }
 
@@ -236,29 +236,29 @@ internal class ChannelEntry
     public int AlarmSourceId { set { alarmSourceId = value; } }
 
     /// <summary>Byte 28.</summary>
-    public bool Enabled { set { scan = value; } }
+    public bool ScanEnabled { set { scan = value; } }
 
     public bool IsScanEnabled() { return scan; }
 
-    public int DisplayMode { set { admitMode = value; } }
+    public int AdmitMode { set { admitMode = value; } }
 
     public int GetAdmitMode() { return admitMode; }
 
-    public bool IfRecall { set { vox = value; } }
+    public bool VoxEnabled { set { vox = value; } }
 
     public bool IsVoxEnabled() { return vox; }
 
-    public int GroupIndex { set { voxLevel = value; } }
+    public int VoxLevel { set { voxLevel = value; } }
 
     public int GetVoxLevel() { return voxLevel; }
 
     /// <summary>Byte 29, in seconds (15 a step on the wire).</summary>
-    public int RecallSecs { set { timeout = value; } }
+    public int Timeout { set { timeout = value; } }
 
     public int GetTimeout() { return timeout; }
 
     /// <summary>Byte 30.</summary>
-    public int CallRetries { set { emergencySystem = value; } }
+    public int EmergencySystem { set { emergencySystem = value; } }
 
     public int GetEmergencySystem() { return emergencySystem; }
 

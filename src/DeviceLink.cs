@@ -882,7 +882,7 @@ static class DeviceLink
                             }
                             break;
                         case ConfigSection.DigitalRedAlert:
-                            if (!PacketDecoder.DecodeFrame(config.DigitalRedAlertCode(), itemData, target.GetItemRegistry()))
+                            if (!PacketDecoder.DecodeDigitalRedAlert(config.DigitalRedAlertCode(), itemData, target.GetItemRegistry()))
                             {
                                 return false;
                             }
@@ -915,7 +915,7 @@ static class DeviceLink
                             }
                         case ConfigSection.Channel:
                             {
-                                if (!PacketDecoder.DecodeAnalogPoint(config.ChannelCode(), itemData, target.GetPointSink()))
+                                if (!PacketDecoder.DecodeChannel(config.ChannelCode(), itemData, target.GetPointSink()))
                                 {
                                     return false;
                                 }
@@ -970,7 +970,7 @@ static class DeviceLink
     /// <returns></returns>
     private static bool Write_Data(HandlerFactory factory, ModelHolder source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchChannelTable(factory.GetConfig().ButtonSettingsCode(), source, factory);
+        byte[] data = ProtocolEncoder.DispatchButtonSettings(factory.GetConfig().ButtonSettingsCode(), source, factory);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.ButtonSettings, factory.GetConfig().ButtonSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
@@ -1009,21 +1009,21 @@ static class DeviceLink
 
     private static bool Write_Data(HandlerFactory factory, BitfieldSink source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchStatusFlags(factory.GetConfig().MenuSettingsCode(), source);
+        byte[] data = ProtocolEncoder.DispatchMenuFlags(factory.GetConfig().MenuSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.MenuSettings, factory.GetConfig().MenuSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
 
     private static bool Write_Data(HandlerFactory factory, GpsConfig source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchTimeZone(factory.GetConfig().GpsSettingsCode(), source);
+        byte[] data = ProtocolEncoder.DispatchGpsSettings(factory.GetConfig().GpsSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.GPSSettings, factory.GetConfig().GpsSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
 
     private static bool Write_Data(HandlerFactory factory, ItemRegistry source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchModuleStatus(factory.GetConfig().SignalingSystemCode(), source);
+        byte[] data = ProtocolEncoder.DispatchSignalingSystem(factory.GetConfig().SignalingSystemCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.SignalingSystem, factory.GetConfig().SignalingSystemCode(), data, 1);
         if (Write_Data(cmd, port))
         {
@@ -1032,7 +1032,7 @@ static class DeviceLink
                 List<DeviceRecord> mdcs = source.GetPrimaryItems();
                 foreach (var item in mdcs)
                 {
-                    data = ProtocolEncoder.DispatchDigitalInput(factory.GetConfig().MdcCode(), item);
+                    data = ProtocolEncoder.DispatchMdcRecord(factory.GetConfig().MdcCode(), item);
                     cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.MDC, factory.GetConfig().MdcCode(), data, 1);
                     if (!Write_Data(cmd, port))
                     {
@@ -1049,7 +1049,7 @@ static class DeviceLink
                 List<DigitalRedAlertItem> alerts = source.GetSecondaryItems();
                 foreach (var item in alerts)
                 {
-                    data = ProtocolEncoder.DispatchPulseInput(sectionCode, item);
+                    data = ProtocolEncoder.DispatchDigitalRedAlert(sectionCode, item);
                     if (GlobalSettings.CombinePackets)
                     {
                         //合并操作模式
@@ -1108,7 +1108,7 @@ static class DeviceLink
             List<CallIdentity> analogs = source.GetAnalogEntries();
             foreach (var item in analogs)
             {
-                var datas = ProtocolEncoder.DispatchSignalPoint(factory.GetConfig().AnalogAddressCode(), item);
+                var datas = ProtocolEncoder.DispatchCallIdentity(factory.GetConfig().AnalogAddressCode(), item);
                 data = PacketBuilder.BuildPayloadPacket(ConfigSection.AnalogAddress, factory.GetConfig().AnalogAddressCode(), datas, 1);
                 if (!Write_Data(data, port))
                 {
@@ -1126,7 +1126,7 @@ static class DeviceLink
             List<CallIdentity> digitals = source.GetDigitalEntries();
             foreach (var aitem in digitals)
             {
-                data = ProtocolEncoder.DispatchSignalPoint(sectionCode, aitem);
+                data = ProtocolEncoder.DispatchCallIdentity(sectionCode, aitem);
                 if (GlobalSettings.CombinePackets)
                 {
                     //合并操作模式
@@ -1187,7 +1187,7 @@ static class DeviceLink
         List<ConfigurationItem> Rxgroups = source.GetItems();
         foreach (var item in Rxgroups)
         {
-            data = ProtocolEncoder.DispatchSetpointList(factory.GetConfig().RxGroupCode(), item);
+            data = ProtocolEncoder.DispatchRxGroup(factory.GetConfig().RxGroupCode(), item);
             if (GlobalSettings.CombinePackets)
             {
                 //合并操作模式
@@ -1306,7 +1306,7 @@ static class DeviceLink
         {
             foreach (ChannelEntry ch in zone.GetChannels())
             {
-                data = ProtocolEncoder.DispatchMeasurementPoint(sectionCode, ch);
+                data = ProtocolEncoder.DispatchChannel(sectionCode, ch);
                 if (GlobalSettings.CombinePackets)
                 {
                     //合并操作模式
@@ -1357,7 +1357,7 @@ static class DeviceLink
 
     private static bool Write_Data(HandlerFactory factory, ScaleSink source, IDeviceLink port)
     {
-        byte[] data = ProtocolEncoder.DispatchScaledValue(factory.GetConfig().ScanSettingsCode(), source);
+        byte[] data = ProtocolEncoder.DispatchScanSettings(factory.GetConfig().ScanSettingsCode(), source);
         byte[] cmd = PacketBuilder.BuildPayloadPacket(ConfigSection.ScanSettings, factory.GetConfig().ScanSettingsCode(), data, 1);
         return Write_Data(cmd, port);
     }
@@ -1374,7 +1374,7 @@ static class DeviceLink
         List<CounterBlock> scans = source.ToList();
         foreach (var item in scans)
         {
-            data = ProtocolEncoder.DispatchCounterBlock(sectionCode, item);
+            data = ProtocolEncoder.DispatchScanList(sectionCode, item);
             if (GlobalSettings.CombinePackets)
             {
                 //合并操作模式

@@ -1,26 +1,26 @@
 /// <summary>
 /// The radio's general settings (67 bytes; 68 with the extended flags). Decoder, encoder, panel and
 /// login-dialog names reach one field per datum (byte: decoder = encoder = SettingsPanel):
-/// 0-31 DeviceName = GetName = ChName; 32-35 TraceSnNumberOffSet = GetRadioId = CallID (and
-/// SetRadioId); 36-39 TraceSnWarnOffSet = GetSystemId = RptID;
-/// 40 AlarmConnectTimeoutDurationInSecs = GetLevel = Level (a signed byte: the panel's -20..20);
-/// 41 ResendIntervalInMSecs = GetDelay = Time4; 42 CallMaxCount = GetCodeType = EncryptType;
-/// 43-52 CdmaTMEI = GetCode = EncryptKey; 53 GprsSwitchSecs = GetTimeout = Time1;
-/// 54 ScPortSendIntervalInMSecs = GetHoldTime = Time2;
-/// 55 P2PIpCheckTimerIntervalInMSecs = GetResetTime = Time3;
-/// 56 ServerPort = GetRepeatCount = Squelch; 57 ForwardPort = GetLockMode = Edition;
-/// flag bit 0 EnableP2p = IsLockEnabled = Switch1; bits 1-2 SwType = GetPowerMode = WorkMode;
-/// bit 3 P2pOfflineSMS = IsOption3Enabled = Switch2;
-/// bit 4 DialOnDemand = IsOption4Enabled = Switch3;
-/// bit 5 EnableAuthentication = IsOption5Enabled = Switch4;
-/// bit 7 EnableAdslCapability = IsResetEnabled = Switch5;
-/// bit 8 EnableFirewall = IsRepeatEnabled = Switch6; bit 9 EnablePassiveWait = IsDelayEnabled =
-/// Switch7; bit 10 EnableTroubleConnect = IsLevelEnabled = AutoLevel;
-/// bits 11-13 NetworkMode = GetScanMode = ScanTransmission;
-/// bit 16 EnableTalkbackOffHook = IsOption16Enabled = MasterSwitch;
-/// bit 17 EnableTalkbackOneTouch = IsIntervalEnabled = Switch9;
-/// bit 18 EnableRedialPhone = IsScanEnabled = Switch10;
-/// 60 (61 extended) AlarmAlgorithmInterval = GetInterval = Level2;
+/// 0-31 DeviceName = GetName = ChName; 32-35 RadioId = GetRadioId = CallID (and
+/// SetRadioId); 36-39 SystemId = GetSystemId = RptID;
+/// 40 SignedLevel = GetLevel = Level (a signed byte: the panel's -20..20);
+/// 41 Delay = GetDelay = Time4; 42 CodeType = GetCodeType = EncryptType;
+/// 43-52 Code = GetCode = EncryptKey; 53 Timeout = GetTimeout = Time1;
+/// 54 HoldTime = GetHoldTime = Time2;
+/// 55 ResetTime = GetResetTime = Time3;
+/// 56 RepeatCount = GetRepeatCount = Squelch; 57 LockMode = GetLockMode = Edition;
+/// flag bit 0 LockEnabled = IsLockEnabled = Switch1; bits 1-2 PowerMode = GetPowerMode = WorkMode;
+/// bit 3 Option3Enabled = IsOption3Enabled = Switch2;
+/// bit 4 Option4Enabled = IsOption4Enabled = Switch3;
+/// bit 5 Option5Enabled = IsOption5Enabled = Switch4;
+/// bit 7 ResetEnabled = IsResetEnabled = Switch5;
+/// bit 8 RepeatEnabled = IsRepeatEnabled = Switch6; bit 9 DelayEnabled = IsDelayEnabled =
+/// Switch7; bit 10 LevelEnabled = IsLevelEnabled = AutoLevel;
+/// bits 11-13 ScanMode = GetScanMode = ScanTransmission;
+/// bit 16 Option16Enabled = IsOption16Enabled = MasterSwitch;
+/// bit 17 IntervalEnabled = IsIntervalEnabled = Switch9;
+/// bit 18 ScanEnabled = IsScanEnabled = Switch10;
+/// 60 (61 extended) Interval = GetInterval = Level2;
 /// 61-66 (62-67) AdministratorPW = GetLockCode = Password.
 /// The code maps no panel pair: they were matched by width and meaning. SccKey, Option1, Option2,
 /// SpeakMode, Offset, Switch11, Bluetooth, BluetoothOption, Denoise and the login password
@@ -72,32 +72,32 @@ internal class DeviceSettings
     #region PacketDecoder
 
     public string DeviceName { set => name = value; }
-    public uint TraceSnNumberOffSet { set => radioId = (int)value; }
-    public uint TraceSnWarnOffSet { set => systemId = (int)value; }
+    public uint RadioId { set => radioId = (int)value; }
+    public uint SystemId { set => systemId = (int)value; }
     // The byte is read back as the signed level that the encoder's byte cast wrote.
-    public int AlarmConnectTimeoutDurationInSecs { set => level = (sbyte)value; }
-    public int ResendIntervalInMSecs { set => delay = value; }
-    public int CallMaxCount { set => codeType = value; }
-    public string CdmaTMEI { set => code = value; }
-    public int GprsSwitchSecs { set => timeout = value; }
-    public int ScPortSendIntervalInMSecs { set => holdTime = value; }
-    public int P2PIpCheckTimerIntervalInMSecs { set => resetTime = value; }
-    public int ServerPort { set => repeatCount = value; }
-    public int ForwardPort { set => lockMode = value; }
-    public bool EnableP2p { set => lockEnabled = value; }
-    public int SwType { set => powerMode = value; }
-    public bool P2pOfflineSMS { set => option3Enabled = value; }
-    public bool DialOnDemand { set => option4Enabled = value; }
-    public bool EnableAuthentication { set => option5Enabled = value; }
-    public bool EnableAdslCapability { set => resetEnabled = value; }
-    public bool EnableFirewall { set => repeatEnabled = value; }
-    public bool EnablePassiveWait { set => delayEnabled = value; }
-    public bool EnableTroubleConnect { set => levelEnabled = value; }
-    public int NetworkMode { set => scanMode = value; }
-    public bool EnableTalkbackOffHook { set => option16Enabled = value; }
-    public bool EnableTalkbackOneTouch { set => intervalEnabled = value; }
-    public bool EnableRedialPhone { set => scanEnabled = value; }
-    public int AlarmAlgorithmInterval { set => interval = value; }
+    public int SignedLevel { set => level = (sbyte)value; }
+    public int Delay { set => delay = value; }
+    public int CodeType { set => codeType = value; }
+    public string Code { set => code = value; }
+    public int Timeout { set => timeout = value; }
+    public int HoldTime { set => holdTime = value; }
+    public int ResetTime { set => resetTime = value; }
+    public int RepeatCount { set => repeatCount = value; }
+    public int LockMode { set => lockMode = value; }
+    public bool LockEnabled { set => lockEnabled = value; }
+    public int PowerMode { set => powerMode = value; }
+    public bool Option3Enabled { set => option3Enabled = value; }
+    public bool Option4Enabled { set => option4Enabled = value; }
+    public bool Option5Enabled { set => option5Enabled = value; }
+    public bool ResetEnabled { set => resetEnabled = value; }
+    public bool RepeatEnabled { set => repeatEnabled = value; }
+    public bool DelayEnabled { set => delayEnabled = value; }
+    public bool LevelEnabled { set => levelEnabled = value; }
+    public int ScanMode { set => scanMode = value; }
+    public bool Option16Enabled { set => option16Enabled = value; }
+    public bool IntervalEnabled { set => intervalEnabled = value; }
+    public bool ScanEnabled { set => scanEnabled = value; }
+    public int Interval { set => interval = value; }
     public string AdministratorPW { set => lockCode = value; }
 
     #endregion

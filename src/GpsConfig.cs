@@ -2,11 +2,9 @@ using System;
 
 /// <summary>
 /// The radio's time zone and position report settings (36 bytes). The decoder's and encoder's
-/// names share one field per datum: bits 16-23 EnableNetGate = GetReportMode, bits 25-26
-/// DialApnType = GetEnableState, bytes 4-7 DialZoneIP = GetReportInterval, 8
-/// SmsConnectDurationInSecs = GetTargetType, 9 SmsCheckOffLineInMins = GetTargetIndex, 10-
-/// IPhone = GetTargetAddress. The time zone (bits 0-15 and 24) is written but never read back: it
-/// is the computer's own.
+/// names share one field per datum: bits 16-23 ReportMode, bits 25-26 EnableState, bytes 4-7
+/// ReportInterval, 8 TargetType, 9 TargetIndex, 10-34 TargetAddress, each read through its Get
+/// method. The time zone (bits 0-15 and 24) is written but never read back: it is the computer's own.
 /// </summary>
 internal sealed class GpsConfig
 {
@@ -20,12 +18,12 @@ internal sealed class GpsConfig
 
     #region PacketDecoder
 
-    public int EnableNetGate { set => reportMode = value; }
-    public int DialApnType { set => enableState = value; }
-    public uint DialZoneIP { set => reportInterval = (int)value; }
-    public int SmsConnectDurationInSecs { set => targetType = value; }
-    public int SmsCheckOffLineInMins { set => targetIndex = value; }
-    public string IPhone { set => targetAddress = value; }
+    public int ReportMode { set => reportMode = value; }
+    public int EnableState { set => enableState = value; }
+    public uint ReportInterval { set => reportInterval = (int)value; }
+    public int TargetType { set => targetType = value; }
+    public int TargetIndex { set => targetIndex = value; }
+    public string TargetAddress { set => targetAddress = value; }
 
     #endregion
 

@@ -66,7 +66,7 @@ internal static class PacketDecoder
         {
             return Decode(data, settings);
         }
-        return dataType == 1 && DecodeHeaderFull(data, settings);
+        return dataType == 1 && DecodeDeviceSettingsV2(data, settings);
     }
 
     /// <summary>
@@ -79,7 +79,7 @@ internal static class PacketDecoder
         {
             return Decode(data, holder);
         }
-        return dataType == 1 && DecodeChannels(data, holder);
+        return dataType == 1 && DecodeButtonSettingsV2(data, holder);
     }
 
     public static bool Decode(byte dataType, byte[] data, SlotCollection slots)
@@ -108,7 +108,7 @@ internal static class PacketDecoder
     {
         if (dataType == 0)
         {
-            return DecodeSettings(data, registry);
+            return DecodeSignalingSystem(data, registry);
         }
         return false;
     }
@@ -122,11 +122,11 @@ internal static class PacketDecoder
         return false;
     }
 
-    public static bool DecodeFrame(byte dataType, byte[] data, ItemRegistry registry)
+    public static bool DecodeDigitalRedAlert(byte dataType, byte[] data, ItemRegistry registry)
     {
         if (dataType == 0)
         {
-            return DecodeFrameRecord(data, registry);
+            return DecodeDigitalRedAlertItem(data, registry);
         }
         return false;
     }
@@ -135,7 +135,7 @@ internal static class PacketDecoder
     {
         if (dataType == 0)
         {
-            return DecodeSignal(data, signalType, table);
+            return DecodeCallIdentity(data, signalType, table);
         }
         return false;
     }
@@ -153,7 +153,7 @@ internal static class PacketDecoder
     {
         if (dataType == 0)
         {
-            return DecodePointGroup(data, sink);
+            return DecodeChannelBlock(data, sink);
         }
         return false;
     }
@@ -162,20 +162,20 @@ internal static class PacketDecoder
     /// Both packet types decode one point and merge it into whatever block already holds its ID.
     /// Type 1 packs the byte 28 flags differently.
     /// </summary>
-    public static bool DecodeAnalogPoint(byte dataType, byte[] data, PointSink sink)
+    public static bool DecodeChannel(byte dataType, byte[] data, PointSink sink)
     {
         if (dataType == 0)
         {
-            return DecodePointInfo(data, sink);
+            return DecodeChannel(data, sink);
         }
-        return dataType == 1 && DecodeAnalogPoint(data, sink);
+        return dataType == 1 && DecodeChannelV2(data, sink);
     }
 
     public static bool Decode(byte dataType, byte[] data, ScaleSink sink)
     {
         if (dataType == 0)
         {
-            return DecodeScale(data, sink);
+            return DecodeScanSettings(data, sink);
         }
         return false;
     }
@@ -184,7 +184,7 @@ internal static class PacketDecoder
     {
         if (dataType == 0)
         {
-            return DecodeSequence(data, registry);
+            return DecodeScanList(data, registry);
         }
         return false;
     }
@@ -193,7 +193,7 @@ internal static class PacketDecoder
     {
         if (dataType == 0)
         {
-            return DecodeText(data, config);
+            return DecodeGpsSettings(data, config);
         }
         return false;
     }
@@ -204,39 +204,39 @@ internal static class PacketDecoder
     public static bool Decode(byte[] data, DeviceSettings settings)
     {
         settings.DeviceName = ByteConverter.ToText(data, 0, 32);
-        settings.TraceSnNumberOffSet = ByteConverter.ToUInt32(data, 32);
-        settings.TraceSnWarnOffSet = ByteConverter.ToUInt32(data, 36);
-        settings.AlarmConnectTimeoutDurationInSecs = data[40];
+        settings.RadioId = ByteConverter.ToUInt32(data, 32);
+        settings.SystemId = ByteConverter.ToUInt32(data, 36);
+        settings.SignedLevel = data[40];
         // Stored in half-second units, so a raw 4 gives 2000 ms. A byte caps it at 127500 ms.
-        settings.ResendIntervalInMSecs = data[41] * 500;
-        settings.CallMaxCount = data[42];
+        settings.Delay = data[41] * 500;
+        settings.CodeType = data[42];
 
         // Read as exactly 10 raw ASCII bytes with no trimming, so any padding stays in the string.
-        settings.CdmaTMEI = System.Text.Encoding.ASCII.GetString(data, 43, 10);
+        settings.Code = System.Text.Encoding.ASCII.GetString(data, 43, 10);
 
         // Stored in 240-second units: a raw 3 gives 720 s.
-        settings.GprsSwitchSecs = data[53] * 240;
-        settings.ScPortSendIntervalInMSecs = data[54] * 500;
-        settings.P2PIpCheckTimerIntervalInMSecs = data[55] * 500;
+        settings.Timeout = data[53] * 240;
+        settings.HoldTime = data[54] * 500;
+        settings.ResetTime = data[55] * 500;
 
-        settings.ServerPort = data[56];
-        settings.ForwardPort = data[57];
+        settings.RepeatCount = data[56];
+        settings.LockMode = data[57];
 
         BitArray bytes = ByteConverter.ToBits(data, 58, 2);
-        settings.EnableP2p = bytes[0];
+        settings.LockEnabled = bytes[0];
         // Bits 1–2 hold a 2-bit value (0–3). Bit 6 is skipped, and bits 14–15 of the two bytes are
         // not read here.
-        settings.SwType = ByteConverter.ToInt32(bytes, 1, 2);
-        settings.P2pOfflineSMS = bytes[3];
-        settings.DialOnDemand = bytes[4];
-        settings.EnableAuthentication = bytes[5];
-        settings.EnableAdslCapability = bytes[7];
-        settings.EnableFirewall = bytes[8];
-        settings.EnablePassiveWait = bytes[9];
-        settings.EnableTroubleConnect = bytes[10];
-        settings.NetworkMode = ByteConverter.ToInt32(bytes, 11, 3);
+        settings.PowerMode = ByteConverter.ToInt32(bytes, 1, 2);
+        settings.Option3Enabled = bytes[3];
+        settings.Option4Enabled = bytes[4];
+        settings.Option5Enabled = bytes[5];
+        settings.ResetEnabled = bytes[7];
+        settings.RepeatEnabled = bytes[8];
+        settings.DelayEnabled = bytes[9];
+        settings.LevelEnabled = bytes[10];
+        settings.ScanMode = ByteConverter.ToInt32(bytes, 11, 3);
         // Stored in steps of 5: a raw 12 gives 60.
-        settings.AlarmAlgorithmInterval = data[60] * 5;
+        settings.Interval = data[60] * 5;
         byte[] tempPass = new byte[6];
         Buffer.BlockCopy(data, 61, tempPass, 0, 6);
         // Bytes are never negative, so the sum is zero only when all six bytes are zero. An
@@ -342,7 +342,7 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeSettings(byte[] data, ItemRegistry registry)
+    public static bool DecodeSignalingSystem(byte[] data, ItemRegistry registry)
     {
         // Seven fixed one-byte fields at offsets 0–6. The flags count any nonzero byte as true, as
         // ByteConverter.ToBoolean decides.
@@ -407,7 +407,7 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeFrameRecord(byte[] data, ItemRegistry registry)
+    public static bool DecodeDigitalRedAlertItem(byte[] data, ItemRegistry registry)
     {
         // Looked up by its one-byte ID and created if absent, so repeated packets update one item.
         int tempId = data[0];
@@ -441,7 +441,7 @@ internal static class PacketDecoder
     /// a 16-bit ID with the name from byte 2. Both layouts put the call type at 37 and the sequence
     /// at 38.
     /// </summary>
-    public static bool DecodeSignal(byte[] data, SignalTypes signalType, AddressTable table)
+    public static bool DecodeCallIdentity(byte[] data, SignalTypes signalType, AddressTable table)
     {
         int tempID;
         if (signalType == SignalTypes.Analog)
@@ -516,7 +516,7 @@ internal static class PacketDecoder
     /// Block packet with a 16-bit block ID. It lists up to 16 point IDs at bytes 37–68, and a
     /// 2-byte bitmask at 35–36 says which of them are used.
     /// </summary>
-    public static bool DecodePointGroup(byte[] data, PointSink sink)
+    public static bool DecodeChannelBlock(byte[] data, PointSink sink)
     {
         ChannelBlock block;
         int tempId = ByteConverter.ToUInt16(data, 0);
@@ -571,7 +571,7 @@ internal static class PacketDecoder
     /// Decodes one point definition. Byte 2 chooses the layout: analog fields at 20–27, switch
     /// fields at 12–19, or both for any other signal type. Common fields follow at 28–62.
     /// </summary>
-    public static bool DecodePointInfo(byte[] data, PointSink sink)
+    public static bool DecodeChannel(byte[] data, PointSink sink)
     {
         ChannelEntry entry = new ChannelEntry();
         BitArray bits;
@@ -580,97 +580,97 @@ internal static class PacketDecoder
         entry.SignalType = (SignalTypes)data[2];
         // Limits are unsigned 32-bit values in millionths: a raw 2500000 gives 2.5. Negative
         // limits cannot be represented.
-        entry.MinValue = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
-        entry.MaxValue = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
-        entry.Precision = data[11];
+        entry.RxFrequency = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
+        entry.TxFrequency = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
+        entry.PowerLevel = data[11];
         if (entry.SignalType == SignalTypes.Analog)
         {
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
-            entry.CallOnChange = bits[7];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
+            entry.RxOnly = bits[7];
             bits = ByteConverter.ToBits(data, 21, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 22);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 24);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 22);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
         else if (entry.SignalType == default(SignalTypes))
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
-            entry.IfSmsCall = bits[5];
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
+            entry.DirectModeEnabled = bits[5];
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 2);
-            entry.IfRestoreCall = bits[0];
-            entry.IfInverted = bits[1];
+            entry.DualSlotEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
             // Bits 2–7 of this two-byte field are skipped. The four call modes take 2 bits each in
             // the second byte.
-            entry.OpenCallMode = ByteConverter.ToInt32(bits, 8, 2);
-            entry.CloseCallMode = ByteConverter.ToInt32(bits, 10, 2);
-            entry.ChangeCallMode = ByteConverter.ToInt32(bits, 12, 2);
-            entry.RestoreCallMode = ByteConverter.ToInt32(bits, 14, 2);
+            entry.EmergencyMode = ByteConverter.ToInt32(bits, 8, 2);
+            entry.PrivacyMode = ByteConverter.ToInt32(bits, 10, 2);
+            entry.SlotMode = ByteConverter.ToInt32(bits, 12, 2);
+            entry.InterruptMode = ByteConverter.ToInt32(bits, 14, 2);
         }
         else
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
-            entry.IfSmsCall = bits[5];
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
+            entry.DirectModeEnabled = bits[5];
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 2);
-            entry.IfRestoreCall = bits[0];
-            entry.IfInverted = bits[1];
-            entry.OpenCallMode = ByteConverter.ToInt32(bits, 8, 2);
-            entry.CloseCallMode = ByteConverter.ToInt32(bits, 10, 2);
-            entry.ChangeCallMode = ByteConverter.ToInt32(bits, 12, 2);
-            entry.RestoreCallMode = ByteConverter.ToInt32(bits, 14, 2);
+            entry.DualSlotEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
+            entry.EmergencyMode = ByteConverter.ToInt32(bits, 8, 2);
+            entry.PrivacyMode = ByteConverter.ToInt32(bits, 10, 2);
+            entry.SlotMode = ByteConverter.ToInt32(bits, 12, 2);
+            entry.InterruptMode = ByteConverter.ToInt32(bits, 14, 2);
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
             bits = ByteConverter.ToBits(data, 21, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 22);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 24);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 22);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
         // Type 0 packs byte 28 as enabled (bit 0), a 1-bit display mode, a recall flag (bit 2) and
         // a 5-bit group index (0–31).
         bits = ByteConverter.ToBits(data, 28, 1);
-        entry.Enabled = bits[0];
-        entry.DisplayMode = ByteConverter.ToInt32(bits, 1, 1);
-        entry.IfRecall = bits[2];
-        entry.GroupIndex = ByteConverter.ToInt32(bits, 3, 5);
+        entry.ScanEnabled = bits[0];
+        entry.AdmitMode = ByteConverter.ToInt32(bits, 1, 1);
+        entry.VoxEnabled = bits[2];
+        entry.VoxLevel = ByteConverter.ToInt32(bits, 3, 5);
         // Stored in 15-second units: a raw 4 gives 60 s.
-        entry.RecallSecs = data[29] * 15;
-        entry.CallRetries = data[30];
+        entry.Timeout = data[29] * 15;
+        entry.EmergencySystem = data[30];
         entry.Name = ByteConverter.ToText(data, 31, 32);
         // The new entry replaces the existing one in the first block that holds this ID and takes
         // over its slot Index. If no block holds the ID, the decoded entry is dropped and nothing
@@ -688,7 +688,7 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeScale(byte[] data, ScaleSink sink)
+    public static bool DecodeScanSettings(byte[] data, ScaleSink sink)
     {
         // Stored in half-second units: a raw 6 gives 3000 ms.
         sink.IntervalInMSecs = data[0] * 500;
@@ -696,7 +696,7 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeSequence(byte[] data, NameRegistry registry)
+    public static bool DecodeScanList(byte[] data, NameRegistry registry)
     {
         // The block is added to the registry before the member checks, so a rejected packet still
         // leaves a block, possibly with partial members.
@@ -745,34 +745,34 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeText(byte[] data, GpsConfig config)
+    public static bool DecodeGpsSettings(byte[] data, GpsConfig config)
     {
         // Only byte 2 (bits 16–23) and bits 25–26 of the first four bytes are used here.
         BitArray tempBytes = ByteConverter.ToBits(data, 0, 4);
-        config.EnableNetGate = ByteConverter.ToInt32(tempBytes, 16, 8);
+        config.ReportMode = ByteConverter.ToInt32(tempBytes, 16, 8);
         // Bit 25 clear gives type 0 whatever bit 26 holds. With bit 25 set, bit 26 chooses type 2
         // or type 1.
         if (tempBytes[25])
         {
             if (tempBytes[26])
             {
-                config.DialApnType = 2;
+                config.EnableState = 2;
             }
             else
             {
-                config.DialApnType = 1;
+                config.EnableState = 1;
             }
         }
         else
         {
-            config.DialApnType = 0;
+            config.EnableState = 0;
         }
 
-        config.DialZoneIP = ByteConverter.ToUInt32(data, 4);
-        config.SmsConnectDurationInSecs = data[8];
-        config.SmsCheckOffLineInMins = data[9];
+        config.ReportInterval = ByteConverter.ToUInt32(data, 4);
+        config.TargetType = data[8];
+        config.TargetIndex = data[9];
         // Read as 25 raw ASCII bytes with no trimming, so padding stays in the string.
-        config.IPhone = System.Text.Encoding.ASCII.GetString(data, 10, 25);
+        config.TargetAddress = System.Text.Encoding.ASCII.GetString(data, 10, 25);
         return true;
     }
 
@@ -780,40 +780,40 @@ internal static class PacketDecoder
     /// Extended settings layout. It matches the basic one up to byte 57, then reads 3 flag bytes at
     /// 58–60, which adds bits 16–18. That moves the interval to 61 and the password to 62–67.
     /// </summary>
-    public static bool DecodeHeaderFull(byte[] data, DeviceSettings settings)
+    public static bool DecodeDeviceSettingsV2(byte[] data, DeviceSettings settings)
     {
         settings.DeviceName = ByteConverter.ToText(data, 0, 32);
-        settings.TraceSnNumberOffSet = ByteConverter.ToUInt32(data, 32);
-        settings.TraceSnWarnOffSet = ByteConverter.ToUInt32(data, 36);
-        settings.AlarmConnectTimeoutDurationInSecs = data[40];
-        settings.ResendIntervalInMSecs = data[41] * 500;
-        settings.CallMaxCount = data[42];
+        settings.RadioId = ByteConverter.ToUInt32(data, 32);
+        settings.SystemId = ByteConverter.ToUInt32(data, 36);
+        settings.SignedLevel = data[40];
+        settings.Delay = data[41] * 500;
+        settings.CodeType = data[42];
 
-        settings.CdmaTMEI = System.Text.Encoding.ASCII.GetString(data, 43, 10);
+        settings.Code = System.Text.Encoding.ASCII.GetString(data, 43, 10);
 
-        settings.GprsSwitchSecs = data[53] * 240;
-        settings.ScPortSendIntervalInMSecs = data[54] * 500;
-        settings.P2PIpCheckTimerIntervalInMSecs = data[55] * 500;
+        settings.Timeout = data[53] * 240;
+        settings.HoldTime = data[54] * 500;
+        settings.ResetTime = data[55] * 500;
 
-        settings.ServerPort = data[56];
-        settings.ForwardPort = data[57];
+        settings.RepeatCount = data[56];
+        settings.LockMode = data[57];
 
         BitArray bytes = ByteConverter.ToBits(data, 58, 3);
-        settings.EnableP2p = bytes[0];
-        settings.SwType = ByteConverter.ToInt32(bytes, 1, 2);
-        settings.P2pOfflineSMS = bytes[3];
-        settings.DialOnDemand = bytes[4];
-        settings.EnableAuthentication = bytes[5];
-        settings.EnableAdslCapability = bytes[7];
-        settings.EnableFirewall = bytes[8];
-        settings.EnablePassiveWait = bytes[9];
-        settings.EnableTroubleConnect = bytes[10];
-        settings.NetworkMode = ByteConverter.ToInt32(bytes, 11, 3);
-        settings.EnableTalkbackOffHook = bytes[16];
-        settings.EnableTalkbackOneTouch = bytes[17];
-        settings.EnableRedialPhone = bytes[18];
+        settings.LockEnabled = bytes[0];
+        settings.PowerMode = ByteConverter.ToInt32(bytes, 1, 2);
+        settings.Option3Enabled = bytes[3];
+        settings.Option4Enabled = bytes[4];
+        settings.Option5Enabled = bytes[5];
+        settings.ResetEnabled = bytes[7];
+        settings.RepeatEnabled = bytes[8];
+        settings.DelayEnabled = bytes[9];
+        settings.LevelEnabled = bytes[10];
+        settings.ScanMode = ByteConverter.ToInt32(bytes, 11, 3);
+        settings.Option16Enabled = bytes[16];
+        settings.IntervalEnabled = bytes[17];
+        settings.ScanEnabled = bytes[18];
 
-        settings.AlarmAlgorithmInterval = data[61] * 5;
+        settings.Interval = data[61] * 5;
         byte[] tempPass = new byte[6];
         Buffer.BlockCopy(data, 62, tempPass, 0, 6);
         int tempNull = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
@@ -825,7 +825,7 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeChannels(byte[] data, ModelHolder holder)
+    public static bool DecodeButtonSettingsV2(byte[] data, ModelHolder holder)
     {
         int index;
         for (index = 0; index < 6; index++)
@@ -905,7 +905,7 @@ internal static class PacketDecoder
     /// mask at 33–34 and the point IDs at 35–50. The enabled byte is at 51, so a packet of at least
     /// 52 bytes is needed to read it.
     /// </summary>
-    public static bool DecodeGroupAssignments(byte[] data, PointSink sink)
+    public static bool DecodeChannelBlockV2(byte[] data, PointSink sink)
     {
         ChannelBlock block;
         int tempId = data[0];
@@ -950,101 +950,101 @@ internal static class PacketDecoder
         return true;
     }
 
-    public static bool DecodeAnalogPoint(byte[] data, PointSink sink)
+    public static bool DecodeChannelV2(byte[] data, PointSink sink)
     {
         ChannelEntry entry = new ChannelEntry();
         BitArray bits;
         int pointId = ByteConverter.ToUInt16(data, 0);
         entry.Id = pointId;
         entry.SignalType = (SignalTypes)data[2];
-        entry.MinValue = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
-        entry.MaxValue = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
-        entry.Precision = data[11];
+        entry.RxFrequency = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
+        entry.TxFrequency = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
+        entry.PowerLevel = data[11];
         if (entry.SignalType == SignalTypes.Analog)
         {
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
-            entry.CallOnChange = bits[7];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
+            entry.RxOnly = bits[7];
             bits = ByteConverter.ToBits(data, 21, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 22);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 24);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 22);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
         else if (entry.SignalType == default(SignalTypes))
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
-            entry.IfSmsCall = bits[5];
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
+            entry.DirectModeEnabled = bits[5];
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 2);
-            entry.IfRestoreCall = bits[0];
-            entry.IfInverted = bits[1];
-            entry.OpenCallMode = ByteConverter.ToInt32(bits, 8, 2);
-            entry.CloseCallMode = ByteConverter.ToInt32(bits, 10, 2);
-            entry.ChangeCallMode = ByteConverter.ToInt32(bits, 12, 2);
-            entry.RestoreCallMode = ByteConverter.ToInt32(bits, 14, 2);
+            entry.DualSlotEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
+            entry.EmergencyMode = ByteConverter.ToInt32(bits, 8, 2);
+            entry.PrivacyMode = ByteConverter.ToInt32(bits, 10, 2);
+            entry.SlotMode = ByteConverter.ToInt32(bits, 12, 2);
+            entry.InterruptMode = ByteConverter.ToInt32(bits, 14, 2);
         }
         else
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
-            entry.IfSmsCall = bits[5];
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
+            entry.DirectModeEnabled = bits[5];
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 2);
-            entry.IfRestoreCall = bits[0];
-            entry.IfInverted = bits[1];
-            entry.OpenCallMode = ByteConverter.ToInt32(bits, 8, 2);
-            entry.CloseCallMode = ByteConverter.ToInt32(bits, 10, 2);
-            entry.ChangeCallMode = ByteConverter.ToInt32(bits, 12, 2);
-            entry.RestoreCallMode = ByteConverter.ToInt32(bits, 14, 2);
+            entry.DualSlotEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
+            entry.EmergencyMode = ByteConverter.ToInt32(bits, 8, 2);
+            entry.PrivacyMode = ByteConverter.ToInt32(bits, 10, 2);
+            entry.SlotMode = ByteConverter.ToInt32(bits, 12, 2);
+            entry.InterruptMode = ByteConverter.ToInt32(bits, 14, 2);
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
             bits = ByteConverter.ToBits(data, 21, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 22);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 24);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 22);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
         // Type 1 packs byte 28 differently from type 0: a 2-bit display mode (bits 1–2), recall at
         // bit 3 and a 4-bit group index (0–15) at bits 4–7.
         bits = ByteConverter.ToBits(data, 28, 1);
-        entry.Enabled = bits[0];
-        entry.DisplayMode = ByteConverter.ToInt32(bits, 1, 2);
-        entry.IfRecall = bits[3];
-        entry.GroupIndex = ByteConverter.ToInt32(bits, 4, 4);
-        entry.RecallSecs = data[29] * 15;
-        entry.CallRetries = data[30];
+        entry.ScanEnabled = bits[0];
+        entry.AdmitMode = ByteConverter.ToInt32(bits, 1, 2);
+        entry.VoxEnabled = bits[3];
+        entry.VoxLevel = ByteConverter.ToInt32(bits, 4, 4);
+        entry.Timeout = data[29] * 15;
+        entry.EmergencySystem = data[30];
         entry.Name = ByteConverter.ToText(data, 31, 32);
         foreach (ChannelBlock block in sink)
         {
@@ -1061,95 +1061,95 @@ internal static class PacketDecoder
 
     /// <summary>
     /// This layout reads only one switch flag byte at 18. That shifts the analog fields, the common
-    /// byte and the name one byte earlier than in DecodePointInfo, so the name starts at 30.
+    /// byte and the name one byte earlier than in DecodeChannel, so the name starts at 30.
     /// </summary>
-    public static bool DecodeBinaryPoint(byte[] data, PointSink sink)
+    public static bool DecodeChannelCompact(byte[] data, PointSink sink)
     {
         ChannelEntry entry = new ChannelEntry();
         BitArray bits;
         int pointId = ByteConverter.ToUInt16(data, 0);
         entry.Id = pointId;
         entry.SignalType = (SignalTypes)data[2];
-        entry.MinValue = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
-        entry.MaxValue = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
-        entry.Precision = data[11];
+        entry.RxFrequency = (decimal)ByteConverter.ToUInt32(data, 3) / 1000000m;
+        entry.TxFrequency = (decimal)ByteConverter.ToUInt32(data, 7) / 1000000m;
+        entry.PowerLevel = data[11];
         if (entry.SignalType == SignalTypes.Analog)
         {
             bits = ByteConverter.ToBits(data, 19, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
-            entry.CallOnChange = bits[7];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
+            entry.RxOnly = bits[7];
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 21);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 23);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 21);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 23);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 25);
         }
         else if (entry.SignalType == default(SignalTypes))
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
             // Bit 5 holds a polarity value here, where the other point layouts read it as an SMS
             // call flag.
-            entry.SwitchPolarity = ByteConverter.ToInt32(bits, 5, 1);
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.EncryptionMode = ByteConverter.ToInt32(bits, 5, 1);
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 1);
-            entry.IfRestoreAlarm = bits[0];
-            entry.IfInverted = bits[1];
+            entry.TimeoutEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
         }
         else
         {
-            entry.SwitchType = data[12];
+            entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
-            entry.CallOnChange = bits[0];
-            entry.SwitchLevel = ByteConverter.ToInt32(bits, 1, 1);
-            entry.IfOpenCall = bits[2];
-            entry.IfCloseCall = bits[3];
-            entry.IfChangeCall = bits[4];
-            entry.SwitchPolarity = ByteConverter.ToInt32(bits, 5, 1);
-            entry.SwitchMode = ByteConverter.ToInt32(bits, 6, 2);
-            entry.AlarmDelaySecs = data[14];
-            entry.RestoreDelaySecs = data[15];
-            entry.LinkedPointId = ByteConverter.ToUInt16(data, 16);
+            entry.RxOnly = bits[0];
+            entry.TimeSlot = ByteConverter.ToInt32(bits, 1, 1);
+            entry.PrivateCallConfirmed = bits[2];
+            entry.DataConfirmed = bits[3];
+            entry.EmergencyAlarmEnabled = bits[4];
+            entry.EncryptionMode = ByteConverter.ToInt32(bits, 5, 1);
+            entry.AdmitCriteria = ByteConverter.ToInt32(bits, 6, 2);
+            entry.ScanListIndex = data[14];
+            entry.ReceiveListIndex = data[15];
+            entry.ContactId = ByteConverter.ToUInt16(data, 16);
             bits = ByteConverter.ToBits(data, 18, 1);
-            entry.IfRestoreAlarm = bits[0];
-            entry.IfInverted = bits[1];
+            entry.TimeoutEnabled = bits[0];
+            entry.EncryptionEnabled = bits[1];
             bits = ByteConverter.ToBits(data, 19, 1);
-            entry.AnalogSignalType = ByteConverter.ToInt32(bits, 0, 1);
-            entry.AnalogSignalNa = bits[1];
-            entry.AnalogSignalNb = ByteConverter.ToInt32(bits, 2, 2);
-            entry.AddCallType = ByteConverter.ToInt32(bits, 4, 1);
-            entry.IfAlarmCall = bits[5];
-            entry.IfWarnCall = bits[6];
+            entry.Bandwidth = ByteConverter.ToInt32(bits, 0, 1);
+            entry.CompanderEnabled = bits[1];
+            entry.SquelchMode = ByteConverter.ToInt32(bits, 2, 2);
+            entry.ScrambleMode = ByteConverter.ToInt32(bits, 4, 1);
+            entry.BusyLockEnabled = bits[5];
+            entry.TalkaroundEnabled = bits[6];
             bits = ByteConverter.ToBits(data, 20, 1);
-            entry.IfOneInterrupt = bits[0];
-            entry.ScaleCoefficient = ByteConverter.ToInt32(bits, 1, 3);
-            entry.ResetScaleMode = ByteConverter.ToInt32(bits, 4, 3);
-            entry.DeltaValueVariation = ValueEncoder.ReadValue(data, 21);
-            entry.ModelPowerAlarmVoltage = ValueEncoder.ReadValue(data, 23);
+            entry.ReverseEnabled = bits[0];
+            entry.TailMode = ByteConverter.ToInt32(bits, 1, 3);
+            entry.SignalingMode = ByteConverter.ToInt32(bits, 4, 3);
+            entry.DecodeTone = ValueEncoder.ReadValue(data, 21);
+            entry.EncodeTone = ValueEncoder.ReadValue(data, 23);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 25);
         }
         bits = ByteConverter.ToBits(data, 27, 1);
-        entry.Enabled = bits[0];
-        entry.DisplayMode = ByteConverter.ToInt32(bits, 1, 1);
-        entry.IfRecall = bits[2];
-        entry.GroupIndex = ByteConverter.ToInt32(bits, 3, 5);
-        entry.RecallSecs = data[28] * 15;
-        entry.CallRetries = data[29];
+        entry.ScanEnabled = bits[0];
+        entry.AdmitMode = ByteConverter.ToInt32(bits, 1, 1);
+        entry.VoxEnabled = bits[2];
+        entry.VoxLevel = ByteConverter.ToInt32(bits, 3, 5);
+        entry.Timeout = data[28] * 15;
+        entry.EmergencySystem = data[29];
         entry.Name = ByteConverter.ToText(data, 30, 32);
         foreach (ChannelBlock block in sink)
         {

@@ -121,17 +121,17 @@ internal static class ProtocolEncoder
     /// <param name="table">表</param>
     /// <param name="factory">机型信息</param>
     /// <returns>表数据</returns>
-    public static byte[] DispatchChannelTable(byte version, ModelHolder table, HandlerFactory factory)
+    public static byte[] DispatchButtonSettings(byte version, ModelHolder table, HandlerFactory factory)
     {
         // Version 0 gives 29 bytes and version 1 gives 31 bytes, which adds a default item at
         // 25-26.
         if (version == 0)
         {
-            return EncodeChannelTable(table, factory);
+            return EncodeButtonSettings(table, factory);
         }
         if (version == 1)
         {
-            return EncodeChannelTableV2(table, factory);
+            return EncodeButtonSettingsV2(table, factory);
         }
         return null;
     }
@@ -158,16 +158,16 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="flags">标志</param>
     /// <returns>标志数据</returns>
-    public static byte[] DispatchStatusFlags(byte version, BitfieldSink flags)
+    public static byte[] DispatchMenuFlags(byte version, BitfieldSink flags)
     {
         // Version 0 gives the 6-byte flag block and version 1 the 12-byte compact one.
         if (version == 0)
         {
-            return EncodeStatusFlags(flags);
+            return EncodeMenuFlags(flags);
         }
         if (version == 1)
         {
-            return EncodeStatusFlagsCompact(flags);
+            return EncodeMenuFlagsCompact(flags);
         }
         return null;
     }
@@ -178,11 +178,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="status">状态</param>
     /// <returns>状态数据</returns>
-    public static byte[] DispatchModuleStatus(byte version, ItemRegistry status)
+    public static byte[] DispatchSignalingSystem(byte version, ItemRegistry status)
     {
         if (version == 0)
         {
-            return EncodeModuleStatus(status);
+            return EncodeSignalingSystem(status);
         }
         return null;
     }
@@ -193,11 +193,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="input">记录</param>
     /// <returns>记录数据</returns>
-    public static byte[] DispatchDigitalInput(byte version, DeviceRecord input)
+    public static byte[] DispatchMdcRecord(byte version, DeviceRecord input)
     {
         if (version == 0)
         {
-            return EncodeDigitalInput(input);
+            return EncodeMdcRecord(input);
         }
         return null;
     }
@@ -208,11 +208,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="item">告警项</param>
     /// <returns>告警数据</returns>
-    public static byte[] DispatchPulseInput(byte version, DigitalRedAlertItem item)
+    public static byte[] DispatchDigitalRedAlert(byte version, DigitalRedAlertItem item)
     {
         if (version == 0)
         {
-            return EncodePulseInput(item);
+            return EncodeDigitalRedAlert(item);
         }
         return null;
     }
@@ -223,11 +223,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="identity">呼叫标识</param>
     /// <returns>呼叫标识数据</returns>
-    public static byte[] DispatchSignalPoint(byte version, CallIdentity identity)
+    public static byte[] DispatchCallIdentity(byte version, CallIdentity identity)
     {
         if (version == 0)
         {
-            return EncodeSignalPoint(identity);
+            return EncodeCallIdentity(identity);
         }
         return null;
     }
@@ -238,11 +238,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="item">配置项</param>
     /// <returns>配置项数据</returns>
-    public static byte[] DispatchSetpointList(byte version, ConfigurationItem item)
+    public static byte[] DispatchRxGroup(byte version, ConfigurationItem item)
     {
         if (version == 0)
         {
-            return EncodeSetpointList(item);
+            return EncodeRxGroup(item);
         }
         return null;
     }
@@ -269,16 +269,16 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="channel">信道</param>
     /// <returns>信道数据</returns>
-    public static byte[] DispatchMeasurementPoint(byte version, ChannelEntry channel)
+    public static byte[] DispatchChannel(byte version, ChannelEntry channel)
     {
         // Versions 0 and 1 both produce 63 bytes and differ only in the bit layout of byte 28.
         if (version == 0)
         {
-            return EncodeMeasurementPoint(channel);
+            return EncodeChannel(channel);
         }
         if (version == 1)
         {
-            return EncodeMeasurementPointV2(channel);
+            return EncodeChannelV2(channel);
         }
         return null;
     }
@@ -289,11 +289,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="value">数值</param>
     /// <returns>数值数据</returns>
-    public static byte[] DispatchScaledValue(byte version, ScaleSink value)
+    public static byte[] DispatchScanSettings(byte version, ScaleSink value)
     {
         if (version == 0)
         {
-            return EncodeScaledValue(value);
+            return EncodeScanSettings(value);
         }
         return null;
     }
@@ -304,11 +304,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="counter">计数</param>
     /// <returns>计数数据</returns>
-    public static byte[] DispatchCounterBlock(byte version, CounterBlock counter)
+    public static byte[] DispatchScanList(byte version, CounterBlock counter)
     {
         if (version == 0)
         {
-            return EncodeCounterBlock(counter);
+            return EncodeScanList(counter);
         }
         return null;
     }
@@ -319,11 +319,11 @@ internal static class ProtocolEncoder
     /// <param name="version">协议版本</param>
     /// <param name="gpsConfig">定位参数</param>
     /// <returns>时区数据</returns>
-    public static byte[] DispatchTimeZone(byte version, GpsConfig gpsConfig)
+    public static byte[] DispatchGpsSettings(byte version, GpsConfig gpsConfig)
     {
         if (version == 0)
         {
-            return EncodeTimeZone(gpsConfig);
+            return EncodeGpsSettings(gpsConfig);
         }
         return null;
     }
@@ -411,7 +411,7 @@ internal static class ProtocolEncoder
     /// <param name="table">表</param>
     /// <param name="factory">机型信息</param>
     /// <returns>表数据</returns>
-    public static byte[] EncodeChannelTable(ModelHolder table, HandlerFactory factory)
+    public static byte[] EncodeButtonSettings(ModelHolder table, HandlerFactory factory)
     {
         var result = new byte[29];
         byte[] bytes;
@@ -461,7 +461,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="flags">标志</param>
     /// <returns>标志数据</returns>
-    public static byte[] EncodeStatusFlags(BitfieldSink flags)
+    public static byte[] EncodeMenuFlags(BitfieldSink flags)
     {
         var result = new byte[6];
 
@@ -522,7 +522,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="status">状态</param>
     /// <returns>状态数据</returns>
-    public static byte[] EncodeModuleStatus(ItemRegistry status)
+    public static byte[] EncodeSignalingSystem(ItemRegistry status)
     {
         // Each of the seven bytes holds one status value, with booleans converted to a single
         // byte.
@@ -543,7 +543,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="input">记录</param>
     /// <returns>记录数据</returns>
-    public static byte[] EncodeDigitalInput(DeviceRecord input)
+    public static byte[] EncodeMdcRecord(DeviceRecord input)
     {
         // Byte 1 is never written and stays zero. The two IDs are 2-byte values at 2 and 4.
         var result = new byte[53];
@@ -582,7 +582,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="item">告警项</param>
     /// <returns>告警数据</returns>
-    public static byte[] EncodePulseInput(DigitalRedAlertItem item)
+    public static byte[] EncodeDigitalRedAlert(DigitalRedAlertItem item)
     {
         var result = new byte[40];
         result[0] = (byte)item.ID;
@@ -612,7 +612,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="identity">呼叫标识</param>
     /// <returns>呼叫标识数据</returns>
-    public static byte[] EncodeSignalPoint(CallIdentity identity)
+    public static byte[] EncodeCallIdentity(CallIdentity identity)
     {
         byte[] result;
         byte[] bytes;
@@ -663,7 +663,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="item">配置项</param>
     /// <returns>配置项数据</returns>
-    public static byte[] EncodeSetpointList(ConfigurationItem item)
+    public static byte[] EncodeRxGroup(ConfigurationItem item)
     {
         var result = new byte[66];
         result[0] = (byte)item.ID;
@@ -730,7 +730,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="channel">信道</param>
     /// <returns>信道数据</returns>
-    public static byte[] EncodeMeasurementPoint(ChannelEntry channel)
+    public static byte[] EncodeChannel(ChannelEntry channel)
     {
         var result = new byte[63];
         byte[] ba = ByteConverter.GetBytes(channel.GetNumber());
@@ -883,7 +883,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="value">数值</param>
     /// <returns>数值数据</returns>
-    public static byte[] EncodeScaledValue(ScaleSink value)
+    public static byte[] EncodeScanSettings(ScaleSink value)
     {
         var result = new byte[2];
         // The interval is stored in units of 500, so 2000 becomes 4.
@@ -897,7 +897,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="counter">计数</param>
     /// <returns>计数数据</returns>
-    public static byte[] EncodeCounterBlock(CounterBlock counter)
+    public static byte[] EncodeScanList(CounterBlock counter)
     {
         var result = new byte[74];
         result[0] = (byte)counter.ID;
@@ -933,7 +933,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="gpsConfig">定位参数</param>
     /// <returns>时区及定位数据</returns>
-    public static byte[] EncodeTimeZone(GpsConfig gpsConfig)
+    public static byte[] EncodeGpsSettings(GpsConfig gpsConfig)
     {
         var result = new byte[36];
         byte[] bytes;
@@ -1042,7 +1042,7 @@ internal static class ProtocolEncoder
     /// <param name="table">表</param>
     /// <param name="factory">机型信息</param>
     /// <returns>表数据</returns>
-    public static byte[] EncodeChannelTableV2(ModelHolder table, HandlerFactory factory)
+    public static byte[] EncodeButtonSettingsV2(ModelHolder table, HandlerFactory factory)
     {
         var result = new byte[31];
         byte[] bytes;
@@ -1073,7 +1073,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="flags">标志</param>
     /// <returns>标志数据</returns>
-    public static byte[] EncodeStatusFlagsCompact(BitfieldSink flags)
+    public static byte[] EncodeMenuFlagsCompact(BitfieldSink flags)
     {
         var result = new byte[12];
         // The compact form writes the whole primary mode byte and drops the secondary mode.
@@ -1170,7 +1170,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="channel">信道</param>
     /// <returns>信道数据</returns>
-    public static byte[] EncodeMeasurementPointV2(ChannelEntry channel)
+    public static byte[] EncodeChannelV2(ChannelEntry channel)
     {
         var result = new byte[63];
         byte[] ba = ByteConverter.GetBytes(channel.GetNumber());
@@ -1313,7 +1313,7 @@ internal static class ProtocolEncoder
     /// </summary>
     /// <param name="channel">信道</param>
     /// <returns>信道数据</returns>
-    public static byte[] EncodeMeasurementPointCompact(ChannelEntry channel)
+    public static byte[] EncodeChannelCompact(ChannelEntry channel)
     {
         // The compact layout is one byte shorter. From byte 18 on, the analog and common fields
         // sit one byte lower than in the 63-byte layouts.

@@ -83,7 +83,7 @@ public class CodecTests
         holder.Ranges[1].SetWidth(7); holder.Ranges[1].SetHeight(8);
         holder.QuickCallRange.SetWidth(12); holder.QuickCallRange.SetHeight(34);
 
-        Assert.True(Send(read, ConfigSection.ButtonSettings, code, new[] { ProtocolEncoder.DispatchChannelTable(code, holder, written) }));
+        Assert.True(Send(read, ConfigSection.ButtonSettings, code, new[] { ProtocolEncoder.DispatchButtonSettings(code, holder, written) }));
 
         ModelHolder r = read.GetConfig().GetModelHolder();
         Assert.Equal(Enumerable.Range(0, 6).Select(i => new[] { 1000 + i, i % 4, i + 1 }),
@@ -127,7 +127,7 @@ public class CodecTests
         sink.SetUnlockPassword("654321");
         sink.BtHold1 = true; sink.B1HoldA = true; sink.B1HoldT = true; sink.BtHoldBb = true; sink.BtHoldCc = true;
 
-        Assert.True(Send(read, ConfigSection.MenuSettings, code, new[] { ProtocolEncoder.DispatchStatusFlags(code, sink) }));
+        Assert.True(Send(read, ConfigSection.MenuSettings, code, new[] { ProtocolEncoder.DispatchMenuFlags(code, sink) }));
 
         BitfieldSink r = read.GetConfig().GetBitfield();
         Assert.Equal(primaryMode, r.GetPrimaryMode());
@@ -145,10 +145,10 @@ public class CodecTests
         HandlerFactory written = Create(0, true), read = Create(0, false);
         ConfigSet config = written.GetConfig();
         GpsConfig gps = config.GetGpsConfig();
-        gps.EnableNetGate = 3; gps.DialApnType = 2; gps.DialZoneIP = 600; gps.SmsConnectDurationInSecs = 4;
-        gps.SmsCheckOffLineInMins = 9; gps.IPhone = "13800138000";
+        gps.ReportMode = 3; gps.EnableState = 2; gps.ReportInterval = 600; gps.TargetType = 4;
+        gps.TargetIndex = 9; gps.TargetAddress = "13800138000";
 
-        Assert.True(Send(read, ConfigSection.GPSSettings, config.GpsSettingsCode(), new[] { ProtocolEncoder.DispatchTimeZone(config.GpsSettingsCode(), gps) }));
+        Assert.True(Send(read, ConfigSection.GPSSettings, config.GpsSettingsCode(), new[] { ProtocolEncoder.DispatchGpsSettings(config.GpsSettingsCode(), gps) }));
 
         GpsConfig r = read.GetConfig().GetGpsConfig();
         // The address comes back as its 25 raw bytes, NUL padded.
@@ -195,10 +195,10 @@ public class CodecTests
             });
         }
 
-        Assert.True(Send(read, ConfigSection.SignalingSystem, config.SignalingSystemCode(), new[] { ProtocolEncoder.DispatchModuleStatus(config.SignalingSystemCode(), registry) }));
-        Assert.True(Send(read, ConfigSection.MDC, config.MdcCode(), registry.GetPrimaryItems().Select(d => ProtocolEncoder.DispatchDigitalInput(config.MdcCode(), d))));
+        Assert.True(Send(read, ConfigSection.SignalingSystem, config.SignalingSystemCode(), new[] { ProtocolEncoder.DispatchSignalingSystem(config.SignalingSystemCode(), registry) }));
+        Assert.True(Send(read, ConfigSection.MDC, config.MdcCode(), registry.GetPrimaryItems().Select(d => ProtocolEncoder.DispatchMdcRecord(config.MdcCode(), d))));
         Assert.True(Send(read, ConfigSection.DigitalRedAlert, config.DigitalRedAlertCode(),
-            registry.GetSecondaryItems().Select(a => ProtocolEncoder.DispatchPulseInput(config.DigitalRedAlertCode(), a)), GlobalSettings.Timing.DigitalRedAlertBatch));
+            registry.GetSecondaryItems().Select(a => ProtocolEncoder.DispatchDigitalRedAlert(config.DigitalRedAlertCode(), a)), GlobalSettings.Timing.DigitalRedAlertBatch));
 
         ItemRegistry r = read.GetConfig().GetItemRegistry();
         Assert.Equal(new object[] { true, false, 3, true, 40, 50, 6 },
@@ -235,9 +235,9 @@ public class CodecTests
         }
 
         Assert.True(Send(read, ConfigSection.AnalogAddress, config.AnalogAddressCode(),
-            table.GetAnalogEntries().Select(c => ProtocolEncoder.DispatchSignalPoint(config.AnalogAddressCode(), c))));
+            table.GetAnalogEntries().Select(c => ProtocolEncoder.DispatchCallIdentity(config.AnalogAddressCode(), c))));
         Assert.True(Send(read, ConfigSection.DigitalAddress, config.DigitalAddressCode(),
-            table.GetDigitalEntries().Select(c => ProtocolEncoder.DispatchSignalPoint(config.DigitalAddressCode(), c)), GlobalSettings.Timing.DigitalAddressBatch));
+            table.GetDigitalEntries().Select(c => ProtocolEncoder.DispatchCallIdentity(config.DigitalAddressCode(), c)), GlobalSettings.Timing.DigitalAddressBatch));
 
         AddressTable r = read.GetConfig().GetAddressTable();
         Assert.Equal(2, r.GetAnalogEntries().Count);
@@ -267,7 +267,7 @@ public class CodecTests
         }
 
         Assert.True(Send(read, ConfigSection.RxGroup, config.RxGroupCode(),
-            config.GetGroupSink().GetItems().Select(g => ProtocolEncoder.DispatchSetpointList(config.RxGroupCode(), g)), GlobalSettings.Timing.RxGroupBatch));
+            config.GetGroupSink().GetItems().Select(g => ProtocolEncoder.DispatchRxGroup(config.RxGroupCode(), g)), GlobalSettings.Timing.RxGroupBatch));
 
         Assert.Equal(8, read.GetConfig().GetGroupSink().GetItems().Count);
         Assert.Equal(config.GetGroupSink().GetItems().Select(Fields), read.GetConfig().GetGroupSink().GetItems().Select(Fields));
@@ -306,21 +306,21 @@ public class CodecTests
     {
         ChannelEntry c = new ChannelEntry
         {
-            Id = id, Index = id, SignalType = kind, MinValue = 446.00625m + id, MaxValue = 441.5m + id, Precision = 2,
-            CallOnChange = true, Enabled = true, DisplayMode = admitMode, IfRecall = true, GroupIndex = voxLevel,
-            RecallSecs = 60, CallRetries = 3, Name = "Channel " + id,
+            Id = id, Index = id, SignalType = kind, RxFrequency = 446.00625m + id, TxFrequency = 441.5m + id, PowerLevel = 2,
+            RxOnly = true, ScanEnabled = true, AdmitMode = admitMode, VoxEnabled = true, VoxLevel = voxLevel,
+            Timeout = 60, EmergencySystem = 3, Name = "Channel " + id,
         };
         if (kind != SignalTypes.Analog)
         {
-            c.SwitchType = 7; c.SwitchLevel = 1; c.IfOpenCall = true; c.IfCloseCall = false; c.IfChangeCall = true; c.IfSmsCall = true;
-            c.SwitchMode = 2; c.AlarmDelaySecs = 4; c.RestoreDelaySecs = 5; c.LinkedPointId = 1234; c.IfRestoreCall = true;
-            c.IfInverted = true; c.OpenCallMode = 1; c.CloseCallMode = 2; c.ChangeCallMode = 3; c.RestoreCallMode = 1;
+            c.ColorCode = 7; c.TimeSlot = 1; c.PrivateCallConfirmed = true; c.DataConfirmed = false; c.EmergencyAlarmEnabled = true; c.DirectModeEnabled = true;
+            c.AdmitCriteria = 2; c.ScanListIndex = 4; c.ReceiveListIndex = 5; c.ContactId = 1234; c.DualSlotEnabled = true;
+            c.EncryptionEnabled = true; c.EmergencyMode = 1; c.PrivacyMode = 2; c.SlotMode = 3; c.InterruptMode = 1;
         }
         if (kind != SignalTypes.Digital)
         {
-            c.AnalogSignalType = 1; c.AnalogSignalNa = true; c.AnalogSignalNb = 2; c.AddCallType = 1; c.IfAlarmCall = true;
-            c.IfWarnCall = false; c.IfOneInterrupt = true; c.ScaleCoefficient = 5; c.ResetScaleMode = 6;
-            c.DeltaValueVariation = "88.5"; c.ModelPowerAlarmVoltage = "D023I";
+            c.Bandwidth = 1; c.CompanderEnabled = true; c.SquelchMode = 2; c.ScrambleMode = 1; c.BusyLockEnabled = true;
+            c.TalkaroundEnabled = false; c.ReverseEnabled = true; c.TailMode = 5; c.SignalingMode = 6;
+            c.DecodeTone = "88.5"; c.EncodeTone = "D023I";
         }
         return c;
     }
@@ -354,7 +354,7 @@ public class CodecTests
 
         Assert.True(SendZones(written, read));
         Assert.True(Send(read, ConfigSection.Channel, config.ChannelCode(),
-            zone.GetChannels().Select(c => ProtocolEncoder.DispatchMeasurementPoint(config.ChannelCode(), c)), GlobalSettings.Timing.ChannelBatch));
+            zone.GetChannels().Select(c => ProtocolEncoder.DispatchChannel(config.ChannelCode(), c)), GlobalSettings.Timing.ChannelBatch));
 
         Assert.Equal(zone.GetChannels().Select(Fields), read.GetConfig().GetPointSink().FindBlock(1).GetChannels().Select(Fields));
     }
@@ -367,7 +367,7 @@ public class CodecTests
         config.GetScaleSink().IntervalInMSecs = 3000;
         config.GetScaleSink().Enabled = true;
 
-        Assert.True(Send(read, ConfigSection.ScanSettings, config.ScanSettingsCode(), new[] { ProtocolEncoder.DispatchScaledValue(config.ScanSettingsCode(), config.GetScaleSink()) }));
+        Assert.True(Send(read, ConfigSection.ScanSettings, config.ScanSettingsCode(), new[] { ProtocolEncoder.DispatchScanSettings(config.ScanSettingsCode(), config.GetScaleSink()) }));
 
         Assert.Equal(3000, read.GetConfig().GetScaleSink().GetInterval());
         Assert.True(read.GetConfig().GetScaleSink().IsEnabled());
@@ -395,7 +395,7 @@ public class CodecTests
         }
 
         Assert.True(Send(read, ConfigSection.Scan, config.ScanCode(),
-            config.GetNameRegistry().ToList().Select(b => ProtocolEncoder.DispatchCounterBlock(config.ScanCode(), b)), GlobalSettings.Timing.ScanBatch));
+            config.GetNameRegistry().ToList().Select(b => ProtocolEncoder.DispatchScanList(config.ScanCode(), b)), GlobalSettings.Timing.ScanBatch));
 
         Assert.Equal(7, read.GetConfig().GetNameRegistry().ToList().Count);
         Assert.Equal(config.GetNameRegistry().ToList().Select(Fields), read.GetConfig().GetNameRegistry().ToList().Select(Fields));
@@ -438,7 +438,7 @@ public class CodecTests
         group.AddValue(4);
         group.AddValue(CallIdentity.GetDefaultId());
 
-        Assert.False(Send(read, ConfigSection.RxGroup, config.RxGroupCode(), new[] { ProtocolEncoder.DispatchSetpointList(config.RxGroupCode(), group) }));
+        Assert.False(Send(read, ConfigSection.RxGroup, config.RxGroupCode(), new[] { ProtocolEncoder.DispatchRxGroup(config.RxGroupCode(), group) }));
         Assert.Equal(new object[] { 3, "Holed", "4" }, Fields(read.GetConfig().GetGroupSink().FindById(3)));
     }
 
@@ -451,7 +451,7 @@ public class CodecTests
         list.AddMember(5);
         list.AddMember(6);
 
-        Assert.False(Send(read, ConfigSection.Scan, config.ScanCode(), new[] { ProtocolEncoder.DispatchCounterBlock(config.ScanCode(), list) }));
+        Assert.False(Send(read, ConfigSection.Scan, config.ScanCode(), new[] { ProtocolEncoder.DispatchScanList(config.ScanCode(), list) }));
         Assert.Equal(0, read.GetConfig().GetNameRegistry().FindById(2).GetCount());
     }
 

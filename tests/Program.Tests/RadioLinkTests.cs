@@ -27,7 +27,7 @@ public class RadioLinkTests
         settings.SetRadioId(4321);
         settings.SetPassword(Password);
         ChannelBlock zone = new ChannelBlock { BlockId = 1, Enabled = true, Name = "Zone written" };
-        zone.Entries.Add(new ChannelEntry { Id = 1, Index = 1, MinValue = 438.5m, Name = "Channel written" });
+        zone.Entries.Add(new ChannelEntry { Id = 1, Index = 1, RxFrequency = 438.5m, Name = "Channel written" });
         written.GetConfig().GetPointSink().AddBlock(zone, true);
 
         using (new RadioStandIn(model.ModelCode, pair, Password))
