@@ -10,7 +10,7 @@ internal enum ConfigSection
 	GeneralSettings = 4,
 	ButtonSettings = 5,
 	ShortMessage = 6,
-	RemotoControl = 7,
+	RemoteControl = 7,
 	OptionSettings = 8,
 	MenuSettings = 9,
 	GPSSettings = 10,

@@ -24,10 +24,10 @@ public sealed class SlotCollection
     /// 构造分析对象
     /// </summary>
     /// <param name="length"> 源数据类型的长度 </param>
-    public SlotCollection(int length, int type_length)
+    public SlotCollection(int length, int slotLength)
     {
         primaryCount = length;
-        secondaryCount = type_length;
+        secondaryCount = slotLength;
         // One LabelControl per logical address, each built with its own index; secondaryCount is
         // only stored.
         slots = new LabelControl[length];

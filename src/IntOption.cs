@@ -35,7 +35,7 @@ internal sealed class IntOption : ValueBase
         }
         if (value is UInt16)
         {
-            this.Value = (Int32)((UInt16)value);
+            this.Value = (UInt16)value;
             return;
         }
         if (value is UInt32)
@@ -88,13 +88,13 @@ internal sealed class IntOption : ValueBase
         {
             case ValueKind.Boolean:
                 // A Boolean becomes 1 or 0.
-                this.Value = (Int32) Convert.ToByte(((BoolValue) val).Value);
+                this.Value = Convert.ToByte(((BoolValue) val).Value);
                 break;
             case ValueKind.Byte:
-                this.Value = (Int32) ((ByteValue) val).Value;
+                this.Value = ((ByteValue) val).Value;
                 break;
             case ValueKind.Short:
-                this.Value = (Int32) ((ShortValue) val).Value;
+                this.Value = ((ShortValue) val).Value;
                 break;
             case ValueKind.Integer:
                 this.Value = ((IntOption) val).Value;
@@ -103,13 +103,13 @@ internal sealed class IntOption : ValueBase
                 this.Value = (Int32) ((LongValue) val).Value;
                 break;
             case ValueKind.UShort:
-                this.Value = (Int32) ((UShortValue) val).Value;
+                this.Value = ((UShortValue) val).Value;
                 break;
             case ValueKind.String:
                 this.Value = Convert.ToInt32(((StringValue) val).Value);
                 break;
             case ValueKind.Enum:
-                this.Value = Convert.ToInt32((Object) ((EnumValue) val).Value);
+                this.Value = Convert.ToInt32(((EnumValue) val).Value);
                 break;
             case ValueKind.Holder:
                 this.Value = Convert.ToInt32(((IValueHolder) val).Value);
@@ -129,7 +129,7 @@ internal sealed class IntOption : ValueBase
                 this.Value = (Int32) ((DoubleValue) val).Value;
                 break;
             case ValueKind.SByte:
-                this.Value = (Int32) ((SByteValue) val).Value;
+                this.Value = ((SByteValue) val).Value;
                 break;
             case ValueKind.UInt:
                 this.Value = (Int32) ((UIntValue) val).Value;

@@ -17,7 +17,6 @@ internal sealed class IntegerOption : OptionValueBase
         value = mValue;
     }
 
-    [global::System.Runtime.CompilerServices.SpecialName]
     public override ValueKind GetKind()
     {
         return ValueKind.Integer;
@@ -30,8 +29,7 @@ internal sealed class IntegerOption : OptionValueBase
     public override ValueBase CopyFrom(ValueBase source)
     {
         SetData(source.GetData());
-        ValueKind kind = source.GetKind();
-        if (kind == ValueKind.Integer)
+        if (source.GetKind() == ValueKind.Integer)
         {
             SetValue(((IntegerOption)source).GetValue());
         }

@@ -17,16 +17,16 @@ internal static class PacketDecoder
     {
         try
         {
-            string dataType = System.Text.Encoding.ASCII.GetString(data, 0, 8);
+            string modelCode = System.Text.Encoding.ASCII.GetString(data, 0, 8);
             // The whole 8-byte code is the lookup key, including any padding bytes, so a code
             // shorter than 8 characters must match the catalog with that padding.
-            var model = ModelCatalog.FindModelByCode(dataType, byCollect);
+            var model = ModelCatalog.FindModelByCode(modelCode, byCollect);
             if (model != null)
             {
                 config = new DeviceConfig(model);
-                int number = ByteConverter.ToUInt16(data, 8);
-                int warn = ByteConverter.ToUInt16(data, 10);
-                config.Address = new AddressPair(number, warn);
+                int first = ByteConverter.ToUInt16(data, 8);
+                int second = ByteConverter.ToUInt16(data, 10);
+                config.Address = new AddressPair(first, second);
                 // A fourth version byte of 0xFF is read as build 0, so a device that leaves the
                 // build byte unset still yields a valid Version.
                 if (data[15] != 0xFF)
@@ -36,7 +36,7 @@ internal static class PacketDecoder
                 // Function is set only for models that report option functions. It is cleared to
                 // null otherwise, so later code can test it for null.
                 if (model.HasOptionFunction)
-                    config.Function = ModelCatalog.GetOptionByCode(dataType);
+                    config.Function = ModelCatalog.GetOptionByCode(modelCode);
                 else
                     config.Function = null;
 
@@ -45,7 +45,7 @@ internal static class PacketDecoder
             else
             {
                 config = null;
-                Logger.Write("没有识别出型号：" + dataType);
+                Logger.Write("没有识别出型号：" + modelCode);
                 return false;
             }
         }
@@ -241,8 +241,8 @@ internal static class PacketDecoder
         Buffer.BlockCopy(data, 61, tempPass, 0, 6);
         // Bytes are never negative, so the sum is zero only when all six bytes are zero. An
         // all-zero field means no password and maps to null, not to a string of NUL characters.
-        int tempNull = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
-        if (tempNull == 0)
+        int byteSum = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
+        if (byteSum == 0)
             settings.AdministratorPW = null;
         else
             settings.AdministratorPW = System.Text.Encoding.ASCII.GetString(tempPass);
@@ -495,17 +495,17 @@ internal static class PacketDecoder
         }
         // The name is read before the member list, so it is stored even when the list is rejected.
         item.Name = ByteConverter.ToText(data, 34, 32);
-        int roomId;
+        int memberId;
         // Byte 33 holds the member count. The loop is also capped by the sink's maximum, so extra
         // members beyond it are silently dropped. Member i is the 16-bit value at byte 1 + 2*i.
         for (int i = 0; i < sink.GetMaxCount() && i < data[33]; i++)
         {
-            roomId = ByteConverter.ToUInt16(data, 1 + i * 2);
+            memberId = ByteConverter.ToUInt16(data, 1 + i * 2);
             // The default ID marks a hole in the list. Meeting one before the counted members end
             // rejects the whole packet.
-            if (roomId != CallIdentity.GetDefaultId())
+            if (memberId != CallIdentity.GetDefaultId())
             {
-                item.AddValue(roomId);
+                item.AddValue(memberId);
             }
             else return false;
         }
@@ -601,7 +601,7 @@ internal static class PacketDecoder
             entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
-        else if (entry.SignalType == default(SignalTypes))
+        else if (entry.SignalType == SignalTypes.Digital)
         {
             entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
@@ -816,8 +816,8 @@ internal static class PacketDecoder
         settings.Interval = data[61] * 5;
         byte[] tempPass = new byte[6];
         Buffer.BlockCopy(data, 62, tempPass, 0, 6);
-        int tempNull = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
-        if (tempNull == 0)
+        int byteSum = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
+        if (byteSum == 0)
             settings.AdministratorPW = null;
         else
             settings.AdministratorPW = System.Text.Encoding.ASCII.GetString(tempPass);
@@ -892,8 +892,8 @@ internal static class PacketDecoder
         byte[] tempPass = new byte[6];
         Buffer.BlockCopy(data, 6, tempPass, 0, 6);
         // All six bytes zero means no password, which maps to null.
-        int tempNull = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
-        if (tempNull == 0)
+        int byteSum = tempPass[0] + tempPass[1] + tempPass[2] + tempPass[3] + tempPass[4] + tempPass[5];
+        if (byteSum == 0)
             sink.AdminPassword = null;
         else
             sink.AdminPassword = System.Text.Encoding.ASCII.GetString(tempPass);
@@ -978,7 +978,7 @@ internal static class PacketDecoder
             entry.EncodeTone = ValueEncoder.ReadValue(data, 24);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 26);
         }
-        else if (entry.SignalType == default(SignalTypes))
+        else if (entry.SignalType == SignalTypes.Digital)
         {
             entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
@@ -1091,7 +1091,7 @@ internal static class PacketDecoder
             entry.EncodeTone = ValueEncoder.ReadValue(data, 23);
             entry.AlarmSourceId = ByteConverter.ToUInt16(data, 25);
         }
-        else if (entry.SignalType == default(SignalTypes))
+        else if (entry.SignalType == SignalTypes.Digital)
         {
             entry.ColorCode = data[12];
             bits = ByteConverter.ToBits(data, 13, 1);
